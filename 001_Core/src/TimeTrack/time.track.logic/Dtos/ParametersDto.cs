@@ -1,0 +1,8 @@
+using System;
+
+namespace time.track.logic.Dtos
+{
+    public class ParametersDto
+    {
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using time.track.logic.Dtos;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {

@@ -23,5 +23,323 @@ namespace DataLayer
             Log.Error("Error select !");
             return null;
         }
+        public DataTable getUserByLogin(string login)
+        {
+            string sql = String.Format("SELECT idUsers FROM [Users] WHERE login = '{0}'", Text(login));
+            return GetTable(sql);
+        }
+
+        public DataTable GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(string idEmployee, DateTime startDate, DateTime endDate, bool onlyTimeMoviments)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idMoviments, date, movimentType, insertType, manualyClassified FROM [Moviments] " +
+                "WHERE idEmployees = '{0}' AND date BETWEEN '{1}' AND '{2}' AND (workCode IS NULL OR workCode IN ('', '0', '1', '-1')){3} " +
+                "ORDER BY date"
+                , Text(idEmployee), Date(startDate), Date(endDate), onlyTimeMoviments ? " AND isTimeMoviment = 1" : "");
+            return GetTable(sql);
+        }
+
+        public DataTable GetLastEmployeeMovimentsFromintervalAll(string idEmployee, DateTime startDate, DateTime endDate, bool onlyTimeMoviments, DateTime excludeDate)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idMoviments, date, movimentType, insertType, manualyClassified FROM [Moviments] " +
+                "WHERE idEmployees = '{0}' AND date BETWEEN '{1}' AND '{2}' AND date <> '{3}'{4} " +
+                "ORDER BY date"
+                , Text(idEmployee), Date(startDate), Date(endDate), Date(excludeDate), onlyTimeMoviments ? " AND isTimeMoviment = 1" : "");
+            return GetTable(sql);
+        }
+
+        public DataTable GetMoviment(string idEmployee, DateTime date)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT m.idMoviments, m.aprovmentLevel, m.workCode, m.manualyClassified, m.isTimeMoviment, m.isAccessMoviment, m.insertType, m.approved, m.movimentType, " +
+                "ISNULL(e.differentParameters, 0) as differentParameters " +
+                "FROM [Moviments] m LEFT JOIN [Employees] e ON e.idEmployees = m.idEmployees " +
+                "WHERE m.idEmployees = '{0}' AND m.date = '{1}'"
+                , Text(idEmployee), Date(date));
+            return GetTable(sql);
+        }
+
+        public string addMoviment(DateTime date, string idEmployee, string movimentType, string idDevice, string photo, string idUser, string justification, string workCode, string idTaskManagement, string observations, bool approved, bool isTimeMoviment, bool isAccessMoviment, bool automatic, int insertType, bool manualyClassified)
+        {
+            string idMoviment = Guid.NewGuid().ToString();
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "INSERT INTO [Moviments] (idMoviments, date, idEmployees, movimentType, idDevices, photo, idUsers, justification, workCode, idTaskManagement, observations, " +
+                "approved, aprovmentLevel, isTimeMoviment, isAccessMoviment, automatic, insertType, manualyClassified) " +
+                "VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', {6}, '{7}', '{8}', {9}, '{10}', {11}, 0, {12}, {13}, {14}, {15}, {16})"
+                , idMoviment, Date(date), Text(idEmployee), Text(movimentType), IdOrNull(idDevice), Text(photo), IdOrNull(idUser), Text(justification), Text(workCode)
+                , IdOrNull(idTaskManagement), Text(observations), Bit(approved), Bit(isTimeMoviment), Bit(isAccessMoviment), Bit(automatic), insertType, Bit(manualyClassified));
+            try
+            {
+                ExecuteScalar(sql, false, true, false);
+                return idMoviment;
+            }
+            catch (Exception)
+            {
+                return "-1";
+            }
+        }
+
+        public void updateMovimentInsertType(string idMoviment, int insertType, bool isTimeMoviment, bool isAccessMoviment, string movimentType)
+        {
+            string sql = String.Format(
+                "UPDATE [Moviments] SET insertType = {0}, isTimeMoviment = {1}, isAccessMoviment = {2}, movimentType = '{3}' WHERE idMoviments = '{4}'"
+                , insertType, Bit(isTimeMoviment), Bit(isAccessMoviment), Text(movimentType), Text(idMoviment));
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public void updateMovimentType(string idMoviment, string movimentType)
+        {
+            string sql = String.Format("UPDATE [Moviments] SET movimentType = '{0}' WHERE idMoviments = '{1}'", Text(movimentType), Text(idMoviment));
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public void updateMovimentApproved(string idMoviment, bool approved)
+        {
+            string sql = String.Format("UPDATE [Moviments] SET approved = {0} WHERE idMoviments = '{1}'", Bit(approved), Text(idMoviment));
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public DataTable getDevicesById(string idDevice)
+        {
+            string sql = String.Format(
+                "SELECT type, isAccessDevice, isTimeDevice, ISNULL(allMovsTimeAndAccess, 0) as allMovsTimeAndAccess FROM [Devices] WHERE idDevices = '{0}'"
+                , Text(idDevice));
+            return GetTable(sql);
+        }
+
+        public DataTable getEmployee(string idEmployee, bool onlyActive)
+        {
+            string sql = String.Format(
+                "SELECT idEmployees, number, name, country, ISNULL(differentParameters, 0) as differentParameters FROM [Employees] WHERE idEmployees = '{0}'{1}"
+                , Text(idEmployee), onlyActive ? " AND active = 1" : "");
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeesParameters(string idEmployee)
+        {
+            string sql = String.Format("SELECT name, value FROM [EmployeesParameters] WHERE idEmployees = '{0}'", Text(idEmployee));
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeeDatePeriodAbsencesWithInclude(string idEmployee, DateTime startDate, DateTime endDate)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idAbsences, startDate, endDate, reason FROM [Absences] WHERE idEmployees = '{0}' AND startDate <= '{2}' AND endDate >= '{1}'"
+                , Text(idEmployee), Date(startDate), Date(endDate));
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeeAbsencesFromDate(string idEmployee, DateTime startDate, DateTime stopDate, DateTime date, bool isento, bool onlyApproved, bool includeSystemFaults)
+        {
+            if (isento)
+            {
+                startDate = date.Date;
+                stopDate = date.Date.AddDays(1).AddSeconds(-1);
+            }
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idAbsences, reason as idReason, startDate, endDate, hours, minutes FROM [Absences] " +
+                "WHERE idEmployees = '{0}' AND startDate <= '{2}' AND endDate >= '{1}'{3}{4}"
+                , Text(idEmployee), Date(startDate), Date(stopDate), onlyApproved ? " AND approved = 1" : ""
+                , includeSystemFaults ? "" : " AND reason <> '" + time.track.logic.Oids.idReasonSystemFault + "'");
+            return GetTable(sql);
+        }
+
+        public bool insertAbsence(string idAbsence, Guid idEmployee, DateTime startDate, DateTime endDate, Guid idReason, int hours, int minutes, string notes, bool approved, bool automatic, bool allDay, Guid idUsersApproved, string fileName)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "INSERT INTO [Absences] (idAbsences, idEmployees, startDate, endDate, reason, hours, minutes, notes, approved, automatic, allDay, idUsersApproved, fileName) " +
+                "VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', {5}, {6}, '{7}', {8}, {9}, {10}, {11}, '{12}')"
+                , Text(idAbsence), idEmployee, Date(startDate), Date(endDate), idReason, hours, minutes, Text(notes), Bit(approved), Bit(automatic), Bit(allDay)
+                , idUsersApproved == Guid.Empty ? "NULL" : "'" + idUsersApproved + "'", Text(fileName));
+            try
+            {
+                ExecuteScalar(sql, false, true, false);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public DataTable getReason(string idReason)
+        {
+            string sql = String.Format("SELECT idReasons, name, ISNULL(contingentHours, 0) as contingentHours FROM [Reasons] WHERE idReasons = '{0}'", Text(idReason));
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeeReasonAbsencesMinutes(string idEmployee, string idReason, DateTime startDate, DateTime endDate, string excludeIdAbsence, bool onlyApproved)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT ISNULL(SUM(ISNULL(hours, 0) * 60 + ISNULL(minutes, 0)), 0) as totalMinutes FROM [Absences] " +
+                "WHERE idEmployees = '{0}' AND reason = '{1}' AND startDate BETWEEN '{2}' AND '{3}' AND idAbsences <> '{4}'{5}"
+                , Text(idEmployee), Text(idReason), Date(startDate), Date(endDate), Text(excludeIdAbsence), onlyApproved ? " AND approved = 1" : "");
+            return GetTable(sql);
+        }
+
+        public void addSystemAudit(string idAuditType, string descriptionPT, string descriptionEN, string descriptionFR, string descriptionES, string idUser, string origin)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "INSERT INTO [SystemAudit] (idSystemAudit, idAuditType, date, idUsers, descriptionPT, descriptionEN, descriptionFR, descriptionES, origin) " +
+                "VALUES ('{0}', {1}, '{2}', {3}, '{4}', '{5}', '{6}', '{7}', '{8}')"
+                , Guid.NewGuid(), IdOrNull(idAuditType), Date(DateTime.Now), IdOrNull(idUser), Text(descriptionPT), Text(descriptionEN), Text(descriptionFR), Text(descriptionES), Text(origin));
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public DataTable getSchedule(string idSchedule)
+        {
+            string sql = String.Format("SELECT s.*, 0 as changedSchedule FROM [Schedules] s WHERE s.idSchedules = '{0}'", Text(idSchedule));
+            return GetTable(sql);
+        }
+
+        public DataTable getEmployeeSchedule(string idEmployee, DateTime date)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT s.*, ISNULL(es.changedSchedule, 0) as changedSchedule FROM [EmployeesSchedules] es, [Schedules] s " +
+                "WHERE es.idSchedules = s.idSchedules AND es.idEmployees = '{0}' AND es.startDate <= '{1}' AND (es.endDate IS NULL OR es.endDate >= '{1}') " +
+                "ORDER BY es.startDate DESC"
+                , Text(idEmployee), Date(date.Date));
+            return GetTable(sql);
+        }
+
+        public DataTable getScheduleBreaks(string idSchedule)
+        {
+            string sql = String.Format(
+                "SELECT entryHour, exitHour, startEntryHour, stopExitHour, ISNULL(duration, 0) as duration, ISNULL(proccessTimeAndMovs, 0) as proccessTimeAndMovs " +
+                "FROM [SchedulesBreaks] WHERE idSchedules = '{0}' ORDER BY entryHour"
+                , Text(idSchedule));
+            return GetTable(sql);
+        }
+
+        public DataTable getEmployeeMonthAbsence(string idEmployee, int year, int month)
+        {
+            string sql = String.Format("SELECT reason FROM [MonthAbsences] WHERE idEmployees = '{0}' AND year = {1} AND month = {2}", Text(idEmployee), year, month);
+            return GetTable(sql);
+        }
+
+        public DataTable getEmployeeHolidays(string idEmployee, DateTime date)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT ISNULL(h.halfDay, 0) as halfDay FROM [Holidays] h LEFT JOIN [Employees] e ON e.idEmployees = '{0}' " +
+                "WHERE h.date BETWEEN '{1}' AND '{2}' AND (h.country IS NULL OR h.country = e.country)"
+                , Text(idEmployee), Date(date.Date), Date(date.Date.AddDays(1).AddSeconds(-1)));
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeeOwnTypeExtraHours(string idEmployee)
+        {
+            string sql = String.Format(
+                "SELECT t.idTypeExtraHours, t.idTypeExtraHoursByCountry, ISNULL(t.numberHours, 0) as numberHours " +
+                "FROM [EmployeesTypeExtraHours] et, [TypeExtraHoursByCountry] t WHERE et.idTypeExtraHoursByCountry = t.idTypeExtraHoursByCountry AND et.idEmployees = '{0}'"
+                , Text(idEmployee));
+            return GetTable(sql);
+        }
+
+        public DataTable GetCountryTypeExtraHours(string country)
+        {
+            string sql = String.Format(
+                "SELECT idTypeExtraHours, idTypeExtraHoursByCountry, ISNULL(numberHours, 0) as numberHours FROM [TypeExtraHoursByCountry] WHERE country = '{0}'"
+                , Text(country));
+            return GetTable(sql);
+        }
+
+        public DataTable GetEmployeeDatePeriodExtraHours(string idEmployee, DateTime startDate, DateTime endDate, string idTypeExtraHours)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idExtraHours, date, quantity, idTypeExtraHours FROM [ExtraHours] WHERE idEmployees = '{0}' AND date BETWEEN '{1}' AND '{2}'{3}"
+                , Text(idEmployee), Date(startDate), Date(endDate), idTypeExtraHours != "" ? " AND idTypeExtraHours = '" + Text(idTypeExtraHours) + "'" : "");
+            return GetTable(sql);
+        }
+
+        public void addExtraHours(Guid idEmployee, DateTime date, DateTime dateProcess, decimal quantity, Guid idTypeExtraHours, Guid idTypeExtraHoursByCountry)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "INSERT INTO [ExtraHours] (idExtraHours, idEmployees, date, dateProcess, quantity, idTypeExtraHours, idTypeExtraHoursByCountry) " +
+                "VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{6}')"
+                , Guid.NewGuid(), idEmployee, Date(date), Date(dateProcess), quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), idTypeExtraHours, idTypeExtraHoursByCountry);
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public void deleteExtraHoursOfDay(Guid idEmployee, DateTime dateProcess)
+        {
+            string sql = String.Format("SET DATEFORMAT ymd DELETE FROM [ExtraHours] WHERE idEmployees = '{0}' AND dateProcess = '{1}'", idEmployee, Date(dateProcess));
+            ExecuteScalar(sql, false, false, false);
+        }
+
+        public DataTable GetEmployeeVacationFromDate(string idEmployee, DateTime date)
+        {
+            string sql = String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idVacations, startDate, endDate, numberDays FROM [Vacations] WHERE idEmployees = '{0}' AND startDate <= '{2}' AND ISNULL(endDate, startDate) >= '{1}'"
+                , Text(idEmployee), Date(date.Date), Date(date.Date.AddDays(1).AddSeconds(-1)));
+            return GetTable(sql);
+        }
+
+        public void deleteVacation(Guid idVacation)
+        {
+            ExecuteScalar(String.Format("DELETE FROM [Vacations] WHERE idVacations = '{0}'", idVacation), false, false, false);
+        }
+
+        public bool saveWorkResume(time.track.logic.Dtos.WorkResumeDto resume, int dispensationMinutes, bool halfDayHoliday)
+        {
+            string values = String.Format(
+                "idSchedules = '{0}', efectiveWorkHours = '{1}', fullEfectiveWorkHours = '{2}', extraHours = '{3}', lateTime = '{4}', late = {5}, fault = {6}, " +
+                "isOnAbsences = {7}, isOnVacancies = {8}, isHoliday = {9}, halfDayHoliday = {10}, absenceHours = {11}, absenceMinutes = {12}, dispensationMinutes = {13}, " +
+                "hasExceptions = {14}, extraHoursAproved = {15}, idWorkInformation = '{16}', comments = '{17}'"
+                , resume.IdSchedule, Date(resume.EfectiveWorkHours), Date(resume.FullEfectiveWorkHours), Date(resume.ExtraHours), Date(resume.LateTime), Bit(resume.Late), Bit(resume.Fault)
+                , Bit(resume.IsOnAbsences), Bit(resume.IsOnVacancies), Bit(resume.IsHoliday), Bit(halfDayHoliday), resume.AbsenceHours, resume.AbsenceMinutes, dispensationMinutes
+                , resume.HasExceptions, Bit(resume.ExtraHoursAproved), resume.IdWorkInformation, Text(resume.Comments));
+            string sql = "SET DATEFORMAT ymd ";
+            if (resume.IsNew)
+            {
+                resume.IdWorkResume = Guid.NewGuid();
+                sql += String.Format("INSERT INTO [WorkResume] (idWorkResume, idEmployees, date) VALUES ('{0}', '{1}', '{2}') ", resume.IdWorkResume, resume.IdEmployee, Date(resume.Date));
+            }
+            sql += String.Format("UPDATE [WorkResume] SET {0} WHERE idWorkResume = '{1}'", values, resume.IdWorkResume);
+            try
+            {
+                ExecuteScalar(sql, false, true, false);
+                resume.IsNew = false;
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private static string Text(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        private static string Date(DateTime date)
+        {
+            return SharedUtils.DateTimeToString(date, "yyyy-MM-dd HH:mm:ss");
+        }
+
+        private static string Bit(bool value)
+        {
+            return value ? "1" : "0";
+        }
+
+        private static string IdOrNull(string id)
+        {
+            return String.IsNullOrEmpty(id) ? "NULL" : "'" + Text(id) + "'";
+        }
     }
 }

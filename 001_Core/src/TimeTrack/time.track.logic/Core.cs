@@ -3,12 +3,18 @@ using System;
 using System.Data;
 using System.Linq;
 using time.track.logic.Dtos;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {
-    public class Core
+    public partial class Core
     {
         private readonly Logic _logic;
+
+        public Core(Logic logic)
+        {
+            _logic = logic;
+        }
 
         #region AddMovement
         public string AddMovement(DateTime date, string idEmployee, string employeeName, string idSchedule, string moveType, string idDevice, string photo, string infoString, string workCode, int tnaEvent, ReasonDto reasonDto, string justification = "")

@@ -9,6 +9,7 @@ namespace time.track.logic
         public DbMethods DbMethods { get; }
         public Parameters Parameters { get; }
         public EmployeeDetails EmployeeDetails { get; }
+        public Core Core { get; }
         public bool UseCloud { get; }
         public string ClientId { get; }
 
@@ -19,6 +20,15 @@ namespace time.track.logic
             DbMethods = new DbMethods();
             Parameters = new Parameters(DbMethods);
             EmployeeDetails = new EmployeeDetails();
+            Core = new Core(this);
+            if (!String.IsNullOrEmpty(userLogin))
+            {
+                System.Data.DataTable user = DbMethods.getUserByLogin(userLogin);
+                if (user != null && user.Rows.Count > 0)
+                {
+                    EmployeeDetails.User.IdUsers = (Guid)user.Rows[0]["idUsers"];
+                }
+            }
         }
     }
 }

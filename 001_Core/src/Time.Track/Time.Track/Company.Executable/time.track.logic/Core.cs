@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using DevExpress.Data.Filtering;
 
-using Microsoft.ApplicationBlocks.Data;
 
 using time.track.logic.Dtos;
 using time.track.utils;
-using static time.track.utils.Shared;
+using time.track.utils.Shared;
 
 namespace time.track.logic
 {

@@ -16,6 +16,8 @@ namespace SqlServerStandIn {
 
 		public static string ToSqlite(string sql) {
 			sql = Regex.Replace(sql, @"SET\s+DATEFORMAT\s+ymd;?", "", RegexOptions.IgnoreCase);
+			sql = Regex.Replace(sql, @"\bCAST\s*\(([^()]*) AS date\)", "date($1)", RegexOptions.IgnoreCase);
+			sql = Regex.Replace(sql, @"\bYEAR\s*\(([^()]*)\)", "CAST(strftime('%Y', $1) AS int)", RegexOptions.IgnoreCase);
 			return Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
 		}
 	}

@@ -18,7 +18,7 @@ namespace time.track.logic
             ClientId = ConfigurationManager.AppSettings["ClientId"] ?? "";
             DbMethods = new DbMethods();
             Parameters = new Parameters(DbMethods);
-            EmployeeDetails = new EmployeeDetails();
+            EmployeeDetails = new EmployeeDetails(DbMethods, userLogin);
         }
     }
 }

@@ -1,5 +1,7 @@
 CREATE TABLE Employees (
 	idEmployees uniqueidentifier NOT NULL PRIMARY KEY,
+	idDepartment uniqueidentifier NULL,
+	allowAllDocumentsType bit NULL,
 	number nvarchar(50) NULL,
 	name nvarchar(255) NULL
 );
@@ -44,4 +46,43 @@ CREATE TABLE TrackingRequests (
 CREATE TABLE Parameters (
 	name nvarchar(100) NOT NULL PRIMARY KEY,
 	value nvarchar(255) NULL
+);
+
+CREATE TABLE Departments (
+	idDepartments uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE Roles (
+	idRoles uniqueidentifier NOT NULL PRIMARY KEY,
+	onlyIsData bit NULL
+);
+
+CREATE TABLE Users (
+	idUsers uniqueidentifier NOT NULL PRIMARY KEY,
+	login nvarchar(100) NOT NULL,
+	idEmployees uniqueidentifier NULL,
+	idRoles uniqueidentifier NULL
+);
+
+CREATE TABLE UsersDepartments (
+	idUsers uniqueidentifier NOT NULL,
+	idDepartments uniqueidentifier NOT NULL
+);
+
+CREATE TABLE TemperatureRecord (
+	idTemperatureRecord uniqueidentifier NOT NULL PRIMARY KEY,
+	date datetime NULL,
+	temperature decimal(4, 1) NULL,
+	elevated bit NULL,
+	device nvarchar(255) NULL
+);
+
+CREATE TABLE ProofOfLife (
+	idProofOfLife uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NULL,
+	dateProofOfLife datetime NULL,
+	dateNextProofOfLife datetime NULL,
+	notes nvarchar(255) NULL,
+	status int NULL
 );

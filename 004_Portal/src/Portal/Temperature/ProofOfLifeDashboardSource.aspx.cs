@@ -3,6 +3,7 @@ using System.Data;
 using System.Web;
 using time.track.logic;
 using time.track.utils.Shared;
+using Resources = time.track.logic.Resources;
 
 namespace time.track_portal.Temperature
 {

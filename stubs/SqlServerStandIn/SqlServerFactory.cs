@@ -1,5 +1,5 @@
 // Stand-in for SQL Server, which cannot run here: a DbProviderFactory, registered in the config under
-// the provider name that the connection string names, that hands every command to SQLite
+// the provider name "SqlServerStandIn" that the connection string names, that hands every command to SQLite
 // (Mono's "Mono.Data.Sqlite" provider) after turning the T-SQL the project uses into SQLite.
 using System.Data;
 using System.Data.Common;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Web.UI;
 using DataLayer;
 
-public class BasePageExtended : Page
+public partial class BasePageExtended : Page
 {
     public const string TimeTrackLogicSessionKey = "TimeTrackLogic";
 

@@ -19,16 +19,8 @@ namespace time.track.logic
             ClientId = ConfigurationManager.AppSettings["ClientId"] ?? "";
             DbMethods = new DbMethods();
             Parameters = new Parameters(DbMethods);
-            EmployeeDetails = new EmployeeDetails();
+            EmployeeDetails = new EmployeeDetails(DbMethods, userLogin);
             Core = new Core(this);
-            if (!String.IsNullOrEmpty(userLogin))
-            {
-                System.Data.DataTable user = DbMethods.getUserByLogin(userLogin);
-                if (user != null && user.Rows.Count > 0)
-                {
-                    EmployeeDetails.User.IdUsers = (Guid)user.Rows[0]["idUsers"];
-                }
-            }
         }
     }
 }

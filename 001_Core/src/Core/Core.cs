@@ -270,7 +270,7 @@ namespace time.track.logic
             {
                 return absenceStopAux.Subtract(absenceStartAux);
             }
-            else if (absenceStopAux > endScheduleAux && absenceStartAux > startScheduleAux)
+            else if (absenceStopAux > endScheduleAux && absenceStartAux < endScheduleAux)
             {
                 return endScheduleAux.Subtract(absenceStartAux);
             }

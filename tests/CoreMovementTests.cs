@@ -167,6 +167,18 @@ namespace time.track.tests
         }
 
         [Fact]
+        public void AddMovementAddsNoWorkCodeAbsenceBeyondTheReasonsYearlyContingent()
+        {
+            TestDatabase.Execute("UPDATE Reasons SET contingentHours = 3; INSERT INTO Absences (idAbsences, idEmployees, startDate, endDate, reason, hours, minutes, approved) VALUES " +
+                "('e1000000-0000-0000-0000-000000000001', '" + Emp + "', '2024-01-10 09:00:00', '2024-01-10 11:00:00', '" + Doctor.IdReasons + "', 2, 0, 1)");
+            Logic logic = NewLogic();
+            Add(logic, "10:30:00", Entry, workCode: "5", reason: Doctor);
+            Add(logic, "17:00:00", Exit, workCode: "5", reason: Doctor);
+
+            Assert.Equal("09:00-11:00=2h0 17:00-18:00=1h0", Absences());
+        }
+
+        [Fact]
         public void AddMovementOutsideTheScheduleMarginsIsNotApprovedWhenRequired()
         {
             Logic logic = NewLogic("RequiredApprovalMovementsOutsideSchedule");

@@ -245,8 +245,9 @@ namespace DataLayer
             string sql = String.Format(
                 "SET DATEFORMAT ymd " +
                 "SELECT ISNULL(SUM(ISNULL(hours, 0) * 60 + ISNULL(minutes, 0)), 0) as totalMinutes FROM [Absences] " +
-                "WHERE idEmployees = '{0}' AND reason = '{1}' AND startDate BETWEEN '{2}' AND '{3}' AND idAbsences <> '{4}'{5}"
-                , Text(idEmployee), Text(idReason), Date(startDate), Date(endDate), Text(excludeIdAbsence), onlyApproved ? " AND approved = 1" : "");
+                "WHERE idEmployees = '{0}' AND reason = '{1}' AND startDate BETWEEN '{2}' AND '{3}'{4}{5}"
+                , Text(idEmployee), Text(idReason), Date(startDate), Date(endDate), excludeIdAbsence != "" ? " AND idAbsences <> '" + Text(excludeIdAbsence) + "'" : ""
+                , onlyApproved ? " AND approved = 1" : "");
             return GetTable(sql);
         }
 
@@ -371,7 +372,7 @@ namespace DataLayer
             if (resume.IsNew)
             {
                 resume.IdWorkResume = Guid.NewGuid();
-                sql += String.Format("INSERT INTO [WorkResume] (idWorkResume, idEmployees, date) VALUES ('{0}', '{1}', '{2}') ", resume.IdWorkResume, resume.IdEmployee, Date(resume.Date));
+                sql += String.Format("INSERT INTO [WorkResume] (idWorkResume, idEmployees, date) VALUES ('{0}', '{1}', '{2}'); ", resume.IdWorkResume, resume.IdEmployee, Date(resume.Date));
             }
             sql += String.Format("UPDATE [WorkResume] SET {0} WHERE idWorkResume = '{1}'", values, resume.IdWorkResume);
             try

@@ -76,10 +76,11 @@ namespace time.track.tests
             logic.Core.AddExtraHours(Emp, date, TimeSpan.FromHours(hours), movements, parameters, schedule, Types(types), isHoliday);
         }
 
-        void AddWeek(string types, TimeSpan extraHours)
+        void AddWeek(string types, TimeSpan extraHours, bool differentTypes = false)
         {
             Types(types);
             EmployeesWorkResumeInformation information = new EmployeesWorkResumeInformation { Employee = new EmployeeDto { IdEmployees = Emp, Country = "PT" } };
+            information.EmployeeParameters.DifferentTypeExtraHours = differentTypes;
             logic.Core.AddExtraHoursWeekSchedule(information, new DateTime(2026, 12, 10), extraHours);
         }
 
@@ -204,6 +205,17 @@ namespace time.track.tests
             AddWeek("UntilLimit:10 Default", TimeSpan.FromHours(3));
 
             Assert.Equal("Default=1.5 UntilLimit=1.5", Rows());
+        }
+
+        [Fact]
+        public void AnEmployeeWithDifferentTypesGetsItsOwnTypesInsteadOfItsCountrys()
+        {
+            TestDatabase.Execute("INSERT INTO TypeExtraHoursByCountry (idTypeExtraHoursByCountry, idTypeExtraHours, country) VALUES ('c0000000-0000-0000-0000-000000000001', '" + Oids.idTypeExtraHoursDefault + "', 'XX'); " +
+                "INSERT INTO EmployeesTypeExtraHours (idEmployeesTypeExtraHours, idEmployees, idTypeExtraHoursByCountry) VALUES ('c0000000-0000-0000-0000-000000000002', '" + Emp + "', 'c0000000-0000-0000-0000-000000000001')");
+
+            AddWeek("First", TimeSpan.FromHours(1.5), true);
+
+            Assert.Equal("Default=1.5", Rows());
         }
     }
 }

@@ -12,7 +12,6 @@ namespace time.track.logic.Dtos
 
     public class AbsenceDto
     {
-        public Guid IdAbsences { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
         public int Hours { get; set; }

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server, which cannot run here: a DbProviderFactory, registered in the config under
-// the provider name that the connection string names, that hands every command to SQLite
+// the provider name "SqlServerStandIn" that the connection string names, that hands every command to SQLite
 // (Mono's "Mono.Data.Sqlite" provider) after turning the T-SQL the project uses into SQLite.
 using System.Data;
 using System.Data.Common;
@@ -16,6 +16,8 @@ namespace SqlServerStandIn {
 
 		public static string ToSqlite(string sql) {
 			sql = Regex.Replace(sql, @"SET\s+DATEFORMAT\s+ymd;?", "", RegexOptions.IgnoreCase);
+			sql = Regex.Replace(sql, @"\bCAST\s*\(([^()]*) AS date\)", "date($1)", RegexOptions.IgnoreCase);
+			sql = Regex.Replace(sql, @"\bYEAR\s*\(([^()]*)\)", "CAST(strftime('%Y', $1) AS int)", RegexOptions.IgnoreCase);
 			return Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
 		}
 	}

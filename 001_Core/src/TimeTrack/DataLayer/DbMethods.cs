@@ -92,5 +92,341 @@ namespace DataLayer
         {
             return departmentIds.Count == 0 ? "NULL" : "'" + String.Join("', '", departmentIds) + "'";
         }
+    
+
+        public DataTable GetEmployeeDetails(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT e.*, d.name as department, d.name as depName, c.name as cityName, co.name as countryName, n.name as nationalityName, " +
+                "pc.name as passportCountryName, ic.name as identityTicketCityName, ad.name as academicDegreeName " +
+                "FROM [Employees] e LEFT JOIN [Departments] d ON d.idDepartments = e.idDepartment LEFT JOIN [Cities] c ON c.idCities = e.city " +
+                "LEFT JOIN [Countries] co ON co.idCountries = e.country LEFT JOIN [Countries] n ON n.idCountries = e.nationality " +
+                "LEFT JOIN [Countries] pc ON pc.idCountries = e.passportCountry LEFT JOIN [Cities] ic ON ic.idCities = e.identityTicketCity " +
+                "LEFT JOIN [AcademicDegrees] ad ON ad.idAcademicDegrees = e.academicDegree " +
+                "WHERE e.idEmployees = '{0}'"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetCountries()
+        {
+            return GetTable("SELECT idCountries, name FROM [Countries] ORDER BY name");
+        }
+
+        public DataTable GetCities()
+        {
+            return GetTable("SELECT idCities, name FROM [Cities] ORDER BY name");
+        }
+
+        public DataTable GetAcademicDegrees()
+        {
+            return GetTable("SELECT idAcademicDegrees, name FROM [AcademicDegrees] ORDER BY name");
+        }
+
+        public DataTable GetWorkRegimes()
+        {
+            return GetTable("SELECT idWorkRegimes, name FROM [WorkRegimes] ORDER BY name");
+        }
+
+        public DataTable GetIdentificationTypes()
+        {
+            return GetTable("SELECT idIdentificationTypes, name FROM [IdentificationTypes] ORDER BY name");
+        }
+
+        public DataTable GetGmtTimes()
+        {
+            return GetTable("SELECT value, name FROM [GmtTimes] ORDER BY name");
+        }
+
+        public DataTable getSalaryType()
+        {
+            return GetTable("SELECT idSalaryType, name FROM [SalaryType] ORDER BY name");
+        }
+
+        public DataTable GetAllTypeExtraHours()
+        {
+            return GetTable("SELECT idTypeExtraHours, name FROM [TypeExtraHours] ORDER BY name");
+        }
+
+        public DataTable getEmployeesPackageHours(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT name, value FROM [EmployeesPackageHours] WHERE idEmployees = '{0}'"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesParameters(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT name, value FROM [EmployeesParameters] WHERE idEmployees = '{0}'"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public byte[] getEmployeeProfilePicture(string photo, string idEmployee, bool logQuery)
+        {
+            return ExecuteScalar(String.Format(
+                "SELECT picture FROM [EmployeesPictures] WHERE idEmployees = '{0}' AND photo = '{1}'"
+                , (idEmployee ?? "").Replace("'", "''")
+                , (photo ?? "").Replace("'", "''")), logQuery, false, false) as byte[];
+        }
+
+        public DataTable GetEmployeeUser(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT login, ISNULL(automaticApproval, 0) as automaticApproval, ISNULL(changePasswordNextLogin, 0) as changePasswordNextLogin, ISNULL(adminApproval, 0) as adminApproval, ISNULL(need2FA, 0) as need2FA FROM [Users] WHERE idEmployees = '{0}'"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeSuperior(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT s.idEmployeeSuperior, e.name as superiorName, s.level, s.typeOfLevel as typeOfLevelText " +
+                "FROM [EmployeesSuperior] s INNER JOIN [Employees] e ON e.idEmployees = s.idEmployeesSuperior WHERE s.idEmployees = '{0}' ORDER BY s.level"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeVacationsDays(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT idEmployeesVacationsDays, year, total, older, used, total + older - used as unused FROM [EmployeesVacationsDays] WHERE idEmployees = '{0}' ORDER BY year DESC"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesNotAllowVacations(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT idEmployeesNotAllowVacations, startDate, endDate FROM [EmployeesNotAllowVacations] WHERE idEmployees = '{0}' ORDER BY startDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeAllProfiles(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT p.idEmployeeProfile, s.name as schedule, p.dataInit, p.dataEnd " +
+                "FROM [EmployeesProfile] p INNER JOIN [Schedules] s ON s.idSchedules = p.idSchedules WHERE p.idEmployees = '{0}' ORDER BY p.dataInit"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeServices(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT es.idEmployeesServices, s.name, es.startDate, es.endDate " +
+                "FROM [EmployeesServices] es INNER JOIN [Services] s ON s.idServices = es.idServices WHERE es.idEmployees = '{0}' ORDER BY es.startDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeCareerFunction(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT cf.idEmployeeCareerFunction, c.name as careerName, cf.careerStartDate, cf.careerEndDate " +
+                "FROM [EmployeesCareerFunction] cf INNER JOIN [Careers] c ON c.idCareers = cf.idCareers WHERE cf.idEmployees = '{0}' ORDER BY cf.careerStartDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable getEmployeeContingent(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT ec.idEmployeesContingent, r.name, ec.startDate, ec.endDate, ec.balance, ec.balanceUsed " +
+                "FROM [EmployeesContingent] ec INNER JOIN [Reasons] r ON r.idReasons = ec.idReasons WHERE ec.idEmployees = '{0}' ORDER BY r.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeContingentValues(string idEmployeesContingent)
+        {
+            return GetTable(String.Format(
+                "SELECT cv.idEmployeesContingentValues, r.name, cv.startDate, cv.endDate, cv.balance, cv.balanceUsed " +
+                "FROM [EmployeesContingentValues] cv INNER JOIN [EmployeesContingent] ec ON ec.idEmployeesContingent = cv.idEmployeesContingent " +
+                "INNER JOIN [Reasons] r ON r.idReasons = ec.idReasons WHERE cv.idEmployeesContingent = '{0}' ORDER BY cv.startDate"
+                , (idEmployeesContingent ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeDocuments(string idEmployee, string idsDocumentsType)
+        {
+            return GetTable(String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT idDocuments, name, expirationDate FROM [Documents] WHERE idEmployees = '{0}'{1} ORDER BY name"
+                , (idEmployee ?? "").Replace("'", "''")
+                , idsDocumentsType == "" ? "" : " AND idDocumentsType IN (" + idsDocumentsType + ")"));
+        }
+
+        public string GetListOfIdsEmployeesDocumentsType(string idEmployee)
+        {
+            DataTable documentsType = GetTable(String.Format("SELECT idDocumentsType FROM [EmployeesDocumentsType] WHERE idEmployees = '{0}'", (idEmployee ?? "").Replace("'", "''")));
+            if (documentsType == null || documentsType.Rows.Count == 0)
+            {
+                return "NULL";
+            }
+            List<string> ids = new List<string>();
+            foreach (DataRow row in documentsType.Rows)
+            {
+                ids.Add("'" + row["idDocumentsType"] + "'");
+            }
+            return String.Join(", ", ids);
+        }
+
+        public DataTable getAllAptitudeExamsEmployee(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT ae.idAptitudeExamsEmployee, a.name, ae.expirationDate, ae.exameDate, ae.description " +
+                "FROM [AptitudeExamsEmployee] ae INNER JOIN [AptitudeExams] a ON a.idAptitudeExams = ae.idAptitudeExams WHERE ae.idEmployees = '{0}' ORDER BY ae.exameDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeOperationalSkills(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT eo.idEmployeeOperationalSkill, o.name, eo.dateEnd " +
+                "FROM [EmployeesOperationalSkills] eo INNER JOIN [OperationalSkills] o ON o.idOperationalSkills = eo.idOperationalSkills WHERE eo.idEmployees = '{0}' ORDER BY o.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeSkills(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT es.idEmployeeSkill, s.name, es.dateEnd " +
+                "FROM [EmployeesSkills] es INNER JOIN [Skills] s ON s.idSkills = es.idSkills WHERE es.idEmployees = '{0}' ORDER BY s.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeContracts(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT idEmployeesContracts, name, startDate, endDate FROM [EmployeesContracts] WHERE idEmployees = '{0}' ORDER BY startDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeWorkCity(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT w.idEmployeesWorkCity, c.name as cityName, w.startDate " +
+                "FROM [EmployeesWorkCity] w INNER JOIN [Cities] c ON c.idCities = w.idCities WHERE w.idEmployees = '{0}' ORDER BY w.startDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable getAllTraining(string idEmployee)
+        {
+            return AddHoursString(GetTable(String.Format(
+                "SELECT idTraining, name, dateTraining, description, numberOfHours FROM [Training] WHERE idEmployees = '{0}' ORDER BY dateTraining"
+                , (idEmployee ?? "").Replace("'", "''"))), "numberOfHours", "numberOfHoursStr");
+        }
+
+        public DataTable GetEmployeesAutomaticInsOuts(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT idEmployeesAutomaticInsOuts, beginDate, endDate, time, daysToRepeat, onlyAddIfHaveMovements FROM [EmployeesAutomaticInsOuts] WHERE idEmployees = '{0}' ORDER BY beginDate"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeeRfidCards(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT idRFIDCards, number, active FROM [RFIDCards] WHERE idEmployees = '{0}'"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetAllHoursPackageFiltrerByIdEmployeeAndDate(string idEmployee, int month, int year)
+        {
+            return GetTable(String.Format(
+                "SELECT idHoursPackage, month, year, balance FROM [HoursPackage] WHERE idEmployees = '{0}' AND month = {1} AND year = {2}"
+                , (idEmployee ?? "").Replace("'", "''"), month, year));
+        }
+
+        public DataTable GetAllHoursPackageFiltrerByIdEmployeeAndBeforeDate(string idEmployee, DateTime date)
+        {
+            return GetTable(String.Format(
+                "SELECT idHoursPackage, month, year, balance FROM [HoursPackage] WHERE idEmployees = '{0}' AND year * 100 + month < {1} ORDER BY year DESC, month DESC"
+                , (idEmployee ?? "").Replace("'", "''"), date.Year * 100 + date.Month));
+        }
+
+        public DataTable GetTotalHoursPackageFromMonthOfEmployee(string idEmployee, int month, int year, int approved)
+        {
+            DateTime start = new DateTime(year, month, 1);
+            return GetTable(String.Format(
+                "SET DATEFORMAT ymd " +
+                "SELECT SUM(minutes) FROM [HoursPackageMovements] WHERE idEmployees = '{0}' AND date >= '{1}' AND date < '{2}'{3}"
+                , (idEmployee ?? "").Replace("'", "''")
+                , SharedUtils.DateTimeToString(start, "yyyy-MM-dd HH:mm:ss")
+                , SharedUtils.DateTimeToString(start.AddMonths(1), "yyyy-MM-dd HH:mm:ss")
+                , approved == -1 ? "" : " AND approved = " + approved));
+        }
+
+        public void InsertHoursPackage(string idEmployee, DateTime date, int balance)
+        {
+            ExecuteScalar(String.Format(
+                "INSERT INTO [HoursPackage] (idHoursPackage, idEmployees, month, year, balance) VALUES ('{0}', '{1}', {2}, {3}, {4})"
+                , Guid.NewGuid()
+                , (idEmployee ?? "").Replace("'", "''")
+                , date.Month
+                , date.Year
+                , balance), false, false, false);
+        }
+
+        public DataTable GetHoursPackageManualAdjustments(string idEmployee)
+        {
+            return AddHoursString(GetTable(String.Format(
+                "SELECT idHoursPackageManualAdjustments, month, year, balance FROM [HoursPackageManualAdjustments] WHERE idEmployees = '{0}' ORDER BY year DESC, month DESC"
+                , (idEmployee ?? "").Replace("'", "''"))), "balance", "balanceStr");
+        }
+
+        public DataTable GetAllHoursPackageFiltrerByIdEmployee(string idEmployee)
+        {
+            return AddHoursString(GetTable(String.Format(
+                "SELECT idHoursPackage, month, year, balance FROM [HoursPackage] WHERE idEmployees = '{0}' ORDER BY year DESC, month DESC"
+                , (idEmployee ?? "").Replace("'", "''"))), "balance", "balanceStr");
+        }
+
+        public DataTable GetEmployeesZones(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT ez.idEmployeesZones, z.name " +
+                "FROM [EmployeesZones] ez INNER JOIN [Zones] z ON z.idZones = ez.idZones WHERE ez.idEmployees = '{0}' ORDER BY z.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesDocumentsType(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT ed.id, d.name " +
+                "FROM [EmployeesDocumentsType] ed INNER JOIN [DocumentsType] d ON d.idDocumentsType = ed.idDocumentsType WHERE ed.idEmployees = '{0}' ORDER BY d.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesTaskManagement(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT et.idEmployeesTaskManagement, t.name " +
+                "FROM [EmployeesTaskManagement] et INNER JOIN [TaskManagement] t ON t.idTaskManagement = et.idTaskManagement WHERE et.idEmployees = '{0}' ORDER BY t.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesSalary(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT es.idEmployeesSalary, st.name, es.date, es.value " +
+                "FROM [EmployeesSalary] es INNER JOIN [SalaryType] st ON st.idSalaryType = es.idSalaryType WHERE es.idEmployees = '{0}' ORDER BY es.date DESC"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        public DataTable GetEmployeesTypeExtraHours(string idEmployee)
+        {
+            return GetTable(String.Format(
+                "SELECT t.idTypeExtraHours, t.name " +
+                "FROM [EmployeesTypeExtraHours] et INNER JOIN [TypeExtraHours] t ON t.idTypeExtraHours = et.idTypeExtraHours WHERE et.idEmployees = '{0}' ORDER BY t.name"
+                , (idEmployee ?? "").Replace("'", "''")));
+        }
+
+        private static DataTable AddHoursString(DataTable table, string minutesColumn, string hoursColumn)
+        {
+            if (table == null)
+            {
+                return null;
+            }
+            table.Columns.Add(hoursColumn, typeof(string));
+            foreach (DataRow row in table.Rows)
+            {
+                int minutes = row[minutesColumn] == DBNull.Value ? 0 : Convert.ToInt32(row[minutesColumn]);
+                row[hoursColumn] = (minutes < 0 ? "-" : "") + Math.Abs(minutes) / 60 + ":" + (Math.Abs(minutes) % 60).ToString("00");
+            }
+            return table;
+        }
     }
 }

@@ -3,7 +3,97 @@ CREATE TABLE Employees (
 	idDepartment uniqueidentifier NULL,
 	allowAllDocumentsType bit NULL,
 	number nvarchar(50) NULL,
-	name nvarchar(255) NULL
+	name nvarchar(255) NULL,
+	notes nvarchar(4000) NULL,
+	dateBirth datetime NULL,
+	joinDate datetime NULL,
+	exitDate datetime NULL,
+	a1 datetime NULL,
+	identityTicket nvarchar(50) NULL,
+	identityTicketDate datetime NULL,
+	identityTicketCity uniqueidentifier NULL,
+	passportNumber nvarchar(50) NULL,
+	passportCountry uniqueidentifier NULL,
+	fiscalNumber nvarchar(50) NULL,
+	socialSecurity nvarchar(50) NULL,
+	nationality uniqueidentifier NULL,
+	country uniqueidentifier NULL,
+	city uniqueidentifier NULL,
+	address nvarchar(255) NULL,
+	postalCode nvarchar(50) NULL,
+	personalHousePhone nvarchar(50) NULL,
+	personalMobilePhone nvarchar(50) NULL,
+	personalEmail nvarchar(255) NULL,
+	gender int NULL,
+	deficiency int NULL,
+	maritalStatus int NULL,
+	password nvarchar(50) NULL,
+	dependenceNumber int NULL,
+	vigilantNumber int NULL,
+	deviceName nvarchar(100) NULL,
+	deviceNumber nvarchar(50) NULL,
+	devicePrivilege int NULL,
+	photo nvarchar(255) NULL,
+	hoursPackage int NULL,
+	differentPackageHoursConfigurations bit NULL,
+	differentParameters bit NULL,
+	differentTypeExtraHours bit NULL,
+	allowAllZones bit NULL,
+	allowAllTasks bit NULL,
+	removeLunchHour bit NULL,
+	removeLunchHourWithoutMoviments bit NULL,
+	ignoreHolidays bit NULL,
+	ignoreExtraHours bit NULL,
+	workCity uniqueidentifier NULL,
+	workType uniqueidentifier NULL,
+	academicDegree uniqueidentifier NULL,
+	typeID1 uniqueidentifier NULL,
+	typeID2 uniqueidentifier NULL,
+	minWeekHours int NULL,
+	rhEmployeeNumber nvarchar(50) NULL,
+	initials nvarchar(20) NULL,
+	nib nvarchar(50) NULL,
+	nib2 nvarchar(50) NULL,
+	nib3 nvarchar(50) NULL,
+	nib4 nvarchar(50) NULL,
+	companyNumber nvarchar(50) NULL,
+	companyPhone nvarchar(50) NULL,
+	companyMobilePhone nvarchar(50) NULL,
+	companyEmail nvarchar(255) NULL,
+	price decimal(18, 2) NULL,
+	emergencyName1 nvarchar(255) NULL,
+	emergencyPhone1 nvarchar(50) NULL,
+	emergencyName2 nvarchar(255) NULL,
+	emergencyPhone2 nvarchar(50) NULL,
+	activeDirName nvarchar(100) NULL,
+	bloodType nvarchar(10) NULL,
+	numberProfessionalSituation nvarchar(50) NULL,
+	professionalSituation nvarchar(100) NULL,
+	publicFunctionJoinDate datetime NULL,
+	pharmaceuticalAssociationRegistrationNumber nvarchar(50) NULL,
+	pharmaceuticalAssociationProfessionalCard nvarchar(50) NULL,
+	insuranceType nvarchar(100) NULL,
+	insuranceCompany nvarchar(100) NULL,
+	insurancePolicy nvarchar(50) NULL,
+	insuranceStartDate datetime NULL,
+	insuranceEndDate datetime NULL,
+	dislocated bit NULL,
+	measure nvarchar(50) NULL,
+	measureDescription nvarchar(255) NULL,
+	humanResourcesArea nvarchar(50) NULL,
+	humanResourcesAreaDescription nvarchar(255) NULL,
+	humanResourcesSubarea nvarchar(50) NULL,
+	humanResourcesSubareaDescription nvarchar(255) NULL,
+	employeeGroup nvarchar(50) NULL,
+	employeeGroupDescription nvarchar(255) NULL,
+	employeeSubgroup nvarchar(50) NULL,
+	employeeSubgroupDescription nvarchar(255) NULL,
+	processingArea nvarchar(50) NULL,
+	processingAreaDescription nvarchar(255) NULL,
+	position nvarchar(50) NULL,
+	positionDescription nvarchar(255) NULL,
+	profession nvarchar(50) NULL,
+	professionDescription nvarchar(255) NULL
 );
 
 CREATE TABLE Reasons (
@@ -62,7 +152,11 @@ CREATE TABLE Users (
 	idUsers uniqueidentifier NOT NULL PRIMARY KEY,
 	login nvarchar(100) NOT NULL,
 	idEmployees uniqueidentifier NULL,
-	idRoles uniqueidentifier NULL
+	idRoles uniqueidentifier NULL,
+	automaticApproval bit NULL,
+	changePasswordNextLogin bit NULL,
+	adminApproval bit NULL,
+	need2FA bit NULL
 );
 
 CREATE TABLE UsersDepartments (
@@ -85,4 +179,301 @@ CREATE TABLE ProofOfLife (
 	dateNextProofOfLife datetime NULL,
 	notes nvarchar(255) NULL,
 	status int NULL
+);
+
+CREATE TABLE Countries (
+	idCountries uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE Cities (
+	idCities uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE AcademicDegrees (
+	idAcademicDegrees uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE WorkRegimes (
+	idWorkRegimes uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE IdentificationTypes (
+	idIdentificationTypes uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE GmtTimes (
+	value nvarchar(50) NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesPackageHours (
+	idEmployees uniqueidentifier NOT NULL,
+	name nvarchar(100) NOT NULL,
+	value nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesParameters (
+	idEmployees uniqueidentifier NOT NULL,
+	name nvarchar(100) NOT NULL,
+	value nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesPictures (
+	idEmployees uniqueidentifier NOT NULL,
+	photo nvarchar(255) NOT NULL,
+	picture image NULL
+);
+
+CREATE TABLE EmployeesSuperior (
+	idEmployeeSuperior uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idEmployeesSuperior uniqueidentifier NOT NULL,
+	level int NULL,
+	typeOfLevel nvarchar(50) NULL
+);
+
+CREATE TABLE EmployeesVacationsDays (
+	idEmployeesVacationsDays uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	year int NULL,
+	total int NULL,
+	older int NULL,
+	used int NULL
+);
+
+CREATE TABLE EmployeesNotAllowVacations (
+	idEmployeesNotAllowVacations uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	startDate datetime NULL,
+	endDate datetime NULL
+);
+
+CREATE TABLE Schedules (
+	idSchedules uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesProfile (
+	idEmployeeProfile uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idSchedules uniqueidentifier NOT NULL,
+	dataInit datetime NULL,
+	dataEnd datetime NULL
+);
+
+CREATE TABLE Services (
+	idServices uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesServices (
+	idEmployeesServices uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idServices uniqueidentifier NOT NULL,
+	startDate datetime NULL,
+	endDate datetime NULL
+);
+
+CREATE TABLE Careers (
+	idCareers uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesCareerFunction (
+	idEmployeeCareerFunction uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idCareers uniqueidentifier NOT NULL,
+	careerStartDate datetime NULL,
+	careerEndDate datetime NULL
+);
+
+CREATE TABLE EmployeesContingent (
+	idEmployeesContingent uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idReasons uniqueidentifier NOT NULL,
+	startDate datetime NULL,
+	endDate datetime NULL,
+	balance decimal(18, 2) NULL,
+	balanceUsed decimal(18, 2) NULL
+);
+
+CREATE TABLE EmployeesContingentValues (
+	idEmployeesContingentValues uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployeesContingent uniqueidentifier NOT NULL,
+	startDate datetime NULL,
+	endDate datetime NULL,
+	balance decimal(18, 2) NULL,
+	balanceUsed decimal(18, 2) NULL
+);
+
+CREATE TABLE DocumentsType (
+	idDocumentsType uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesDocumentsType (
+	id uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idDocumentsType uniqueidentifier NOT NULL
+);
+
+CREATE TABLE Documents (
+	idDocuments uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idDocumentsType uniqueidentifier NULL,
+	name nvarchar(255) NULL,
+	expirationDate datetime NULL
+);
+
+CREATE TABLE AptitudeExams (
+	idAptitudeExams uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE AptitudeExamsEmployee (
+	idAptitudeExamsEmployee uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idAptitudeExams uniqueidentifier NOT NULL,
+	expirationDate datetime NULL,
+	exameDate datetime NULL,
+	description nvarchar(255) NULL
+);
+
+CREATE TABLE OperationalSkills (
+	idOperationalSkills uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesOperationalSkills (
+	idEmployeeOperationalSkill uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idOperationalSkills uniqueidentifier NOT NULL,
+	dateEnd datetime NULL
+);
+
+CREATE TABLE Skills (
+	idSkills uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesSkills (
+	idEmployeeSkill uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idSkills uniqueidentifier NOT NULL,
+	dateEnd datetime NULL
+);
+
+CREATE TABLE EmployeesContracts (
+	idEmployeesContracts uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	name nvarchar(255) NULL,
+	startDate datetime NULL,
+	endDate datetime NULL
+);
+
+CREATE TABLE EmployeesWorkCity (
+	idEmployeesWorkCity uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idCities uniqueidentifier NOT NULL,
+	startDate datetime NULL
+);
+
+CREATE TABLE Training (
+	idTraining uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	name nvarchar(255) NULL,
+	dateTraining datetime NULL,
+	description nvarchar(255) NULL,
+	numberOfHours int NULL
+);
+
+CREATE TABLE EmployeesAutomaticInsOuts (
+	idEmployeesAutomaticInsOuts uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	beginDate datetime NULL,
+	endDate datetime NULL,
+	time nvarchar(5) NULL,
+	daysToRepeat nvarchar(20) NULL,
+	onlyAddIfHaveMovements bit NULL
+);
+
+CREATE TABLE RFIDCards (
+	idRFIDCards uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	number nvarchar(50) NULL,
+	active bit NULL
+);
+
+CREATE TABLE HoursPackage (
+	idHoursPackage uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	month int NOT NULL,
+	year int NOT NULL,
+	balance int NULL
+);
+
+CREATE TABLE HoursPackageMovements (
+	idHoursPackageMovements uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	date datetime NULL,
+	minutes int NULL,
+	approved int NULL
+);
+
+CREATE TABLE HoursPackageManualAdjustments (
+	idHoursPackageManualAdjustments uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	month int NOT NULL,
+	year int NOT NULL,
+	balance int NULL
+);
+
+CREATE TABLE Zones (
+	idZones uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesZones (
+	idEmployeesZones uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idZones uniqueidentifier NOT NULL
+);
+
+CREATE TABLE TaskManagement (
+	idTaskManagement uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesTaskManagement (
+	idEmployeesTaskManagement uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idTaskManagement uniqueidentifier NOT NULL
+);
+
+CREATE TABLE SalaryType (
+	idSalaryType uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesSalary (
+	idEmployeesSalary uniqueidentifier NOT NULL PRIMARY KEY,
+	idEmployees uniqueidentifier NOT NULL,
+	idSalaryType uniqueidentifier NOT NULL,
+	date datetime NULL,
+	value decimal(18, 2) NULL
+);
+
+CREATE TABLE TypeExtraHours (
+	idTypeExtraHours uniqueidentifier NOT NULL PRIMARY KEY,
+	name nvarchar(255) NULL
+);
+
+CREATE TABLE EmployeesTypeExtraHours (
+	idEmployees uniqueidentifier NOT NULL,
+	idTypeExtraHours uniqueidentifier NOT NULL
 );

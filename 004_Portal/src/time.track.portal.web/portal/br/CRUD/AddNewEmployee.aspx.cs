@@ -3,18 +3,14 @@ using DevExpress.Web;
 using System;
 using System.IO;
 using System.Web.UI;
-using time.track.core.Entities;
 using time.track.logic.Resources.Localization;
-using time.track.utils;
-using static time.track.core.Constants.Constants;
-using static time.track.core.Constants.PortalConstants;
+using time.track.utils.Shared;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Web;
 
 using ExcelDataReader;
-using time.track.portal.logic.Helpers;
 using Newtonsoft.Json;
 /// <summary>
 /// Create new employee
@@ -1201,7 +1197,7 @@ public partial class AddNewEmployee : BasePageExtended
         }
         catch (Exception ex)
         {
-            Shared.Log.Error("", ex);
+            Log.Error("", ex);
         }
     }
 

@@ -9,6 +9,7 @@ namespace time.track.logic
         public DbMethods DbMethods { get; }
         public Parameters Parameters { get; }
         public EmployeeDetails EmployeeDetails { get; }
+        public Core Core { get; }
         public bool UseCloud { get; }
         public string ClientId { get; }
 
@@ -19,6 +20,7 @@ namespace time.track.logic
             DbMethods = new DbMethods();
             Parameters = new Parameters(DbMethods);
             EmployeeDetails = new EmployeeDetails(DbMethods, userLogin);
+            Core = new Core(this);
         }
     }
 }

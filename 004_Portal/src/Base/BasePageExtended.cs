@@ -5,7 +5,7 @@ using DataLayer;
 using DevExpress.Web;
 using time.track.logic.Resources.Localization;
 
-public class BasePageExtended : Page
+public partial class BasePageExtended : Page
 {
     public const string TimeTrackLogicSessionKey = "TimeTrackLogic";
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Web.UI;
 using DataLayer;
-using DevExpress.Web;
-using time.track.logic.Resources.Localization;
 
 public partial class BasePageExtended : Page
 {
@@ -28,16 +26,4 @@ public partial class BasePageExtended : Page
         get { return int.TryParse(Request["radioButtonTemperatureFilterSelected"], out int filter) ? filter : 0; }
     }
 
-    protected void ConfigureGridResources(ASPxGridView grid)
-    {
-        grid.SettingsPager.Summary.Text = Resx.NoDataForPages;
-        grid.SettingsText.GroupPanel = Resx.GroupColumns;
-        grid.SettingsText.EmptyDataRow = Resx.NoData;
-        grid.SettingsLoadingPanel.Text = Resx.Refresh;
-        grid.SettingsPager.AllButton.Text = Resx.AllF;
-        grid.SettingsPager.Summary.AllPagesText = Resx.Page02Records;
-        grid.SettingsPager.Summary.Text = Resx.Page02Records;
-        grid.SettingsPager.NextPageButton.Text = Resx.Next;
-        grid.SettingsPager.PrevPageButton.Text = Resx.Previous;
-    }
 }

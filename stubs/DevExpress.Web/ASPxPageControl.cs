@@ -27,6 +27,8 @@ namespace DevExpress.Web {
 		[PersistenceMode(PersistenceMode.InnerProperty)]
 		public TabPageCollection TabPages { get; } = new TabPageCollection();
 
+		protected override HtmlTextWriterTag TagKey => HtmlTextWriterTag.Div;
+
 		protected override void OnInit(EventArgs e) {
 			foreach(TabPage page in TabPages) {
 				foreach(ContentControl content in page.ContentCollection) {

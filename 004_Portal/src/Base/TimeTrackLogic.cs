@@ -1,5 +1,7 @@
 using System;
 using System.Configuration;
+using System.IO;
+using System.Web.Hosting;
 using time.track.logic;
 
 public class TimeTrackLogic
@@ -11,7 +13,11 @@ public class TimeTrackLogic
     public TimeTrackLogic(string userLogin)
     {
         Logic = new Logic(userLogin);
-        PicturesPath = ConfigurationManager.AppSettings["PicturesPath"] ?? "";
+        PicturesPath = HostingEnvironment.MapPath(ConfigurationManager.AppSettings["PicturesPath"] ?? "~/") ?? "";
+        if (PicturesPath != "")
+        {
+            Directory.CreateDirectory(PicturesPath);
+        }
         PicturesUrl = ConfigurationManager.AppSettings["PicturesUrl"] ?? "";
     }
 }

@@ -65,7 +65,7 @@
                             <div><dx:ASPxComboBox ID="ASPxComboBoxIdentityTicketType1" runat="server" /></div>
                             <div><dx:ASPxComboBox ID="ASPxComboBoxIdentityTicketType2" runat="server" /></div>
                             <div><dx:ASPxTextBox ID="ASPxTextBoxActiveDir" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxDifferentTypeExtraHours" runat="server" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxDifferentTypeExtraHours" runat="server" Text="Different types of extra hours" /></div>
                             <dx:ASPxGridView ID="ASPxGridViewEmployeesTypeExtraHours" runat="server">
                                 <Columns>
                                     <dx:GridViewDataTextColumn Name="name" FieldName="name" Caption="Type of extra hours" />
@@ -181,7 +181,7 @@
                             <div><dx:ASPxTextBox ID="ASPxTextBoxInsurancePolicy" runat="server" /></div>
                             <div><dx:ASPxDateEdit ID="ASPxDateEditInsuranceStartDate" runat="server" /></div>
                             <div><dx:ASPxDateEdit ID="ASPxDateEditInsuranceEndDate" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxdislocated" runat="server" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxdislocated" runat="server" Text="Dislocated" /></div>
                             <div><dx:ASPxTextBox ID="ASPxTextBoxmeasure" runat="server" /></div>
                             <div><dx:ASPxTextBox ID="ASPxTextBoxmeasureDescription" runat="server" /></div>
                             <div><dx:ASPxTextBox ID="ASPxTextBoxhumanResourcesArea" runat="server" /></div>
@@ -724,13 +724,13 @@
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowOfflineMovements" runat="server" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowMobileMovement" runat="server" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowPortalMovement" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryChooseTask" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryToMake2Movements" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryToMake4Movements" runat="server" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryChooseTask" runat="server" Text="Mandatory to choose a task" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryToMake2Movements" runat="server" Text="Mandatory to make 2 movements" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryToMake4Movements" runat="server" Text="Mandatory to make 4 movements" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowDrag" runat="server" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxNotAllowRemoveSendPosition" runat="server" /></div>
                             <div><dx:ASPxComboBox ID="ASPxComboBoxGmtTime" runat="server" /></div>
-                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxsendDriveStatus" runat="server" /></div>
+                            <div><dx:ASPxCheckBox ID="ASPxCheckBoxsendDriveStatus" runat="server" Text="Send the drive status" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxoneMoveADay" runat="server" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxtwoMovesADay" runat="server" /></div>
                             <div><dx:ASPxCheckBox ID="ASPxCheckBoxfourMovesADay" runat="server" /></div>

@@ -25,7 +25,7 @@ namespace time.track.tests
                 "INSERT INTO Roles VALUES ('c0000000-0000-0000-0000-000000000001', 0), ('c0000000-0000-0000-0000-000000000002', 1); " +
                 "INSERT INTO Employees (idEmployees, idDepartment, number, name) VALUES ('a0000000-0000-0000-0000-000000000001', '" + Sales + "', '1', 'Ana'), " +
                 "('a0000000-0000-0000-0000-000000000002', '" + Sales + "', '2', 'Bruno'), ('a0000000-0000-0000-0000-000000000003', '" + Other + "', '3', 'Carla'); " +
-                "INSERT INTO Users VALUES ('d0000000-0000-0000-0000-000000000001', 'boss', NULL, 'c0000000-0000-0000-0000-000000000001'), " +
+                "INSERT INTO Users (idUsers, login, idEmployees, idRoles) VALUES ('d0000000-0000-0000-0000-000000000001', 'boss', NULL, 'c0000000-0000-0000-0000-000000000001'), " +
                 "('d0000000-0000-0000-0000-000000000002', 'data', NULL, 'c0000000-0000-0000-0000-000000000002'); " +
                 "INSERT INTO UsersDepartments VALUES ('d0000000-0000-0000-0000-000000000001', '" + Sales + "'); " +
                 "INSERT INTO TemperatureRecord VALUES ('e0000000-0000-0000-0000-000000000001', '" + Today + " 00:05:00', 38.4, 1, 'Door'), " +
@@ -61,13 +61,18 @@ namespace time.track.tests
 
         static PageHost StartHost()
         {
+            return (PageHost)ApplicationHost.CreateApplicationHost(typeof(PageHost), "/", WebRoot());
+        }
+
+        public static string WebRoot()
+        {
             string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "web");
             Directory.CreateDirectory(Path.Combine(root, "bin"));
             foreach (string assembly in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
             {
                 File.Copy(assembly, Path.Combine(root, "bin", Path.GetFileName(assembly)), true);
             }
-            return (PageHost)ApplicationHost.CreateApplicationHost(typeof(PageHost), "/", root);
+            return root;
         }
 
         [Fact]

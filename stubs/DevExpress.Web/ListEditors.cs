@@ -13,6 +13,7 @@ using System.Web.UI.WebControls;
 namespace DevExpress.Web {
 	public class ListEditItem {
 		public string Text { get; set; }
+		[TypeConverter(typeof(StringConverter))]
 		public object Value { get; set; }
 		public bool Selected { get; set; }
 	}

@@ -20,16 +20,26 @@
     <dx:ContentControl runat="server">
         <div><uc:SelectionTree ID="SelectionTree" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxNumber" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelName" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxName" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelNotes" runat="server" /></div>
         <div><dx:ASPxMemo ID="ASPxMemoNotes" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelDateBirth" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditDateBirth" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelEntryDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditEntryDate" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelExitDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditExitDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditA1" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicket" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxIdentityTicket" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicket2" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxIdentityTicket2" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketPlace" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxIdentityTicketPlace" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelFiscalNumber" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxFiscalNumber" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelGender" runat="server" /></div>
         <dx:ASPxRadioButtonList ID="ASPxRadioButtonListGender" runat="server">
             <Items>
                 <dx:ListEditItem Value="0" Text="Male" />
@@ -42,6 +52,7 @@
                 <dx:ListEditItem Value="1" Text="Yes" />
             </Items>
         </dx:ASPxRadioButtonList>
+        <div><dx:ASPxLabel ID="ASPxLabelMaritalStatus" runat="server" /></div>
         <dx:ASPxRadioButtonList ID="ASPxRadioButtonListMaritalStatus" runat="server">
             <Items>
                 <dx:ListEditItem Value="0" Text="Single" />
@@ -54,16 +65,27 @@
         </dx:ASPxRadioButtonList>
         <div><dx:ASPxLabel ID="ASPxLabelAgeShow" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelServiceShow" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditIdentityTicketDate" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelNationality" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxNationality" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPassportCountry" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxPassportCountry" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelCountry" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxCountry" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelSocialSecurity" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxSocialSecurity" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelDependenceNumber" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditDependenceNumber" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelChilds" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditChilds" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelAcademicDegree" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxAcademicDegree" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketType1" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxIdentityTicketType1" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketType2" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxIdentityTicketType2" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelActiveDir" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxActiveDir" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxDifferentTypeExtraHours" runat="server" Text="Different types of extra hours" /></div>
         <dx:ASPxGridView ID="ASPxGridViewEmployeesTypeExtraHours" runat="server">
@@ -72,39 +94,17 @@
             </Columns>
         </dx:ASPxGridView>
         <div><dx:ASPxLabel ID="ASPxLabelNum" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelName" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelGender" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelDateBirth" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelEntryDate" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelExitDate" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabeAge" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel1" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel2" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelDef" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel40" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelCountry" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPassportCountry" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelNationality" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelFiscalNumber" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelSocialSecurity" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelAcademicDegree" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketType1" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketType2" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicket" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicket2" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketDate" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelIdentityTicketPlace" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelCode" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelNotes" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton10" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton11" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton12" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelNotas" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelActiveDir" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelDependenceNumber" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelChilds" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel9" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMaritalStatus" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton1" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton2" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton3" runat="server" /></div>
@@ -115,12 +115,18 @@
 <dx:TabPage Name="Contats">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelAddress" runat="server" /></div>
         <div><dx:ASPxMemo ID="ASPxMemoAddress" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPostalCode" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPostalCode" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHousePhone" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxHousePhone" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPersonalEmail" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPersonalEmail" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelCity" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxCity" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxWorkCity" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelMobilePhone" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxMobilePhone" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxCompanyCellPhone" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxCompanyPhone" runat="server" /></div>
@@ -130,12 +136,6 @@
         <div><dx:ASPxTextBox ID="ASPxTextBoxEmergencyContactName2" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxEmergencyContact2" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxBloodType" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelAddress" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelCity" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPostalCode" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMobilePhone" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHousePhone" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPersonalEmail" runat="server" /></div>
         <div><asp:RegularExpressionValidator ID="RegularExpressionValidator8" runat="server" ControlToValidate="ASPxTextBoxPersonalEmail" Display="Dynamic" ValidationExpression="\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxContacts" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel17" runat="server" /></div>
@@ -164,22 +164,33 @@
         <div><dx:ASPxTextBox ID="ASPxTextBoxNumberProfessionalSituation" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxProfessionalSituation" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditPublicFunctionJoinDate" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelRegime" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxRegime" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxWeekHours" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPrimaverCode" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInitials" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxInitials" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxNib" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxNib2" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxNib3" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxNib4" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPrice" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPrice" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelCompanyNumber" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxCompanyNumber" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPharmaceuticalAssociationRegistrationNumber" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPharmaceuticalAssociationRegistrationNumber" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelPharmaceuticalAssociationProfessionalCard" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxPharmaceuticalAssociationProfessionalCard" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInsuranceType" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxInsuranceType" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInsuranceCompany" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxInsuranceCompany" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInsurancePolicy" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxInsurancePolicy" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInsuranceStartDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditInsuranceStartDate" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInsuranceEndDate" runat="server" /></div>
         <div><dx:ASPxDateEdit ID="ASPxDateEditInsuranceEndDate" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxdislocated" runat="server" Text="Dislocated" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxmeasure" runat="server" /></div>
@@ -205,7 +216,6 @@
         <div><dx:ASPxLabel ID="ASPxLabelServicesStartDate" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelServicesEndDate" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel31" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInitials" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel30" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel15" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel28" runat="server" /></div>
@@ -213,8 +223,6 @@
         <div><dx:ASPxLabel ID="ASPxLabel33" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel34" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel32" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelRegime" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPrice" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonServicesNew" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonServicesEdit" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonServicesDelete" runat="server" /></div>
@@ -225,14 +233,6 @@
                 <dx:GridViewDataTextColumn Name="endDate" FieldName="endDate" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxLabel ID="ASPxLabelCompanyNumber" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPharmaceuticalAssociationRegistrationNumber" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelPharmaceuticalAssociationProfessionalCard" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInsuranceType" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInsuranceCompany" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInsurancePolicy" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInsuranceStartDate" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInsuranceEndDate" runat="server" /></div>
     </dx:ContentControl>
     </ContentCollection>
 </dx:TabPage>
@@ -287,6 +287,7 @@
 <dx:TabPage Name="Leader">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelChefia" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewChefia" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="superiorName" FieldName="superiorName" />
@@ -294,7 +295,6 @@
                 <dx:GridViewDataTextColumn Name="typeOfLevelText" FieldName="typeOfLevelText" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxLabel ID="ASPxLabelChefia" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelNivelChefia" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelTipoAprov" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton7" runat="server" /></div>
@@ -367,7 +367,9 @@
     <ContentCollection>
     <dx:ContentControl runat="server">
         <div><dx:ASPxTextBox ID="ASPxTextBoxPin" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelDeviceName" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxDeviceName" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelDeviceNumber" runat="server" /></div>
         <div><dx:ASPxTextBox ID="ASPxTextBoxDeviceNumber" runat="server" /></div>
         <dx:ASPxComboBox ID="ASPxComboBoxPrivilege" runat="server">
             <Items>
@@ -381,8 +383,6 @@
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxActive" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel12" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel14" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelDeviceName" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelDeviceNumber" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel36" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonDeleteFingerPrints" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonDeleteFaces" runat="server" /></div>
@@ -424,6 +424,7 @@
     <ContentCollection>
     <dx:ContentControl runat="server">
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxPackageDiffer" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" /></div>
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server">
             <DropDownWindowTemplate>
                 <dx:ASPxListBox ID="listBoxHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server">
@@ -446,12 +447,18 @@
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxPermitDiscount" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAutoUsePackage" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxPermitDiscountFullDay" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelMinMonth" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditMinMonth" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelMaxValue" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditMaxValue" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelMaxTime" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditMaxTime" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelMinTime" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditMinTime" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxHolidayFullDay" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHoursPackagePercent" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHoursPackagePercent" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxQuarterPass" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxQuarterPass" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNotCount" runat="server" /></div>
         <dx:ASPxDropDownEdit ID="ASPxDropDownEditPackagePos" runat="server">
@@ -486,50 +493,44 @@
                 </dx:ASPxListBox>
             </DropDownWindowTemplate>
         </dx:ASPxDropDownEdit>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSaturdayPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageSaturdayPercentage" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSundayPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageSundayPercentage" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstToPackageHours" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToPackageHours" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstToExtraHours" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstToExtraHours" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxDayMinutesNegative" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxDayMinutesNegative" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxMonthMinutesNegative" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageMaxMonthMinutesNegative" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageNumberOfMinutesToAccumulateForEachExtraHours" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageNumberOfMinutesToAccumulateForEachExtraHours" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageOnlyUnroundedTimeOfExtraHoursCounts" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstHourPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageFirstHourPercentage" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSecondHourPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageSecondHourPercentage" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageThirdHourPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageThirdHourPercentage" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayPercentage" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageHolidayPercentage" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxHourPackageNeedEmployeeJustification" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayFixedValue" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageHolidayFixedValue" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayMinTimeToUseFixedValue" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditHourPackageHolidayMinTimeToUseFixedValue" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxDefaultHourPackage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstToExtraHours" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstToPackageHours" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHoursPackagePercent" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxDayMinutesNegative" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxMonthMinutesNegative" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelDaysPackagePos" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelDaysPackageNeg" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMinTime" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMaxValue" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageMaxQuarterPass" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMaxTime" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelMinMonth" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageNumberOfMinutesToAccumulateForEachExtraHours" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageDaysToUseNumberOfMinutesToAccumulateForEachExtraHours" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageFirstHourPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSecondHourPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageThirdHourPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSaturdayPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageSundayPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayPercentage" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayFixedValue" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelHourPackageHolidayMinTimeToUseFixedValue" runat="server" /></div>
     </dx:ContentControl>
     </ContentCollection>
 </dx:TabPage>
 <dx:TabPage Name="contingents">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelContingent" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewContingent" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="name" FieldName="name" />
@@ -539,9 +540,8 @@
                 <dx:GridViewDataTextColumn Name="balanceUsed" FieldName="balanceUsed" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxComboBox ID="ASPxComboBoxContingentValues" runat="server" TextField="name" ValueField="idEmployeesContingent" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelContingent" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelContingentValues" runat="server" /></div>
+        <div><dx:ASPxComboBox ID="ASPxComboBoxContingentValues" runat="server" TextField="name" ValueField="idEmployeesContingent" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelCalcType" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelPeriod" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelDaysOrHours" runat="server" /></div>
@@ -610,6 +610,7 @@
 <dx:TabPage Name="OperationReq">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelOpReq" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewOpReq" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="name" FieldName="name" />
@@ -619,7 +620,6 @@
         <div><dx:ASPxButton ID="ASPxButton17" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton18" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton19" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelOpReq" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabel41" runat="server" /></div>
     </dx:ContentControl>
     </ContentCollection>
@@ -627,13 +627,13 @@
 <dx:TabPage Name="Skills">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelSkills" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewSkills" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="name" FieldName="name" />
                 <dx:GridViewDataTextColumn Name="dateEnd" FieldName="dateEnd" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxLabel ID="ASPxLabelSkills" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelExpDate3" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton20" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButton21" runat="server" /></div>
@@ -716,9 +716,12 @@
     <ContentCollection>
     <dx:ContentControl runat="server">
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxDifferParameters" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelInitHourNoc" runat="server" /></div>
         <div><dx:ASPxTimeEdit ID="ASPxTimeEditInitHourNoc" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelEndHourNoc" runat="server" /></div>
         <div><dx:ASPxTimeEdit ID="ASPxTimeEditEndHourNoc" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxNeedToSendDetails" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelNoExport" runat="server" /></div>
         <div><dx:ASPxSpinEdit ID="ASPxSpinEditNoExport" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowTeleworkMovement" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowOfflineMovements" runat="server" /></div>
@@ -729,15 +732,12 @@
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxmandatoryToMake4Movements" runat="server" Text="Mandatory to make 4 movements" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowDrag" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxNotAllowRemoveSendPosition" runat="server" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelGmtTime" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxGmtTime" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxsendDriveStatus" runat="server" Text="Send the drive status" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxoneMoveADay" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxtwoMovesADay" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxfourMovesADay" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelNoExport" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelInitHourNoc" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelEndHourNoc" runat="server" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelGmtTime" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelReason" runat="server" /></div>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllReasonsAvailable" runat="server" /></div>
     </dx:ContentControl>
@@ -762,12 +762,12 @@
     <ContentCollection>
     <dx:ContentControl runat="server">
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxAllowAllTasks" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxAllowAllTasks_CheckedChanged" /></div>
+        <div><dx:ASPxLabel ID="ASPxLabelTasks" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewTasks" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="name" FieldName="name" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxLabel ID="ASPxLabelTasks" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonTasksAdd" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonTasksDelete" runat="server" /></div>
     </dx:ContentControl>
@@ -776,6 +776,7 @@
 <dx:TabPage Name="Salary">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelSalaryType" runat="server" /></div>
         <div><dx:ASPxComboBox ID="ASPxComboBoxSalaryType" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewSalary" runat="server">
             <Columns>
@@ -784,7 +785,6 @@
                 <dx:GridViewDataTextColumn Name="value" FieldName="value" />
             </Columns>
         </dx:ASPxGridView>
-        <div><dx:ASPxLabel ID="ASPxLabelSalaryType" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelSalaryDate" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelSalaryValue" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonSalaryAdd" runat="server" /></div>
@@ -795,13 +795,13 @@
 <dx:TabPage Name="DocumentsType">
     <ContentCollection>
     <dx:ContentControl runat="server">
+        <div><dx:ASPxLabel ID="ASPxLabelDocumentsType" runat="server" /></div>
         <dx:ASPxGridView ID="ASPxGridViewDocumentsType" runat="server">
             <Columns>
                 <dx:GridViewDataTextColumn Name="name" FieldName="name" />
             </Columns>
         </dx:ASPxGridView>
         <div><dx:ASPxCheckBox ID="ASPxCheckBoxallowAllDocumentsType" runat="server" AutoPostBack="true" OnCheckedChanged="ASPxCheckBoxallowAllDocumentsType_CheckedChanged" /></div>
-        <div><dx:ASPxLabel ID="ASPxLabelDocumentsType" runat="server" /></div>
         <div><dx:ASPxLabel ID="ASPxLabelDocumentsTypePermission" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonDocumentsTypeAdd" runat="server" /></div>
         <div><dx:ASPxButton ID="ASPxButtonDocumentsTypeDelete" runat="server" /></div>

@@ -134,7 +134,7 @@ namespace time.track.tests
             Assert.Contains("2:30", Grid(html, "ASPxGridViewTraining"));
             Assert.Contains("name=\"ASPxButtonTasksAdd\" value=\"Add\" disabled=\"disabled\"", html);
             Assert.Contains("name=\"ASPxButtonZoneAdd\" value=\"Add\" id=", html);
-            Assert.Matches("<img id=\"ASPxImagePhoto\" src=\"[^\"]*maria\\.png\\?r=\\w+\"", html);
+            Assert.Matches("<img id=\"ASPxImagePhoto\" src=\"[^\"]*maria\\.png\\?r=[^\"]+\"", html);
             Assert.Equal("Employee Maria Joana Silva", TestDatabase.Db.ExecuteScalar("SELECT descriptionEN FROM SystemAudit", false, true, false));
         }
 

@@ -29,7 +29,8 @@ namespace time.track.tests
                 photo = BitConverter.ToString(png.ToArray()).Replace("-", "");
             }
             TestDatabase.Execute(
-                "INSERT INTO Departments VALUES ('b1000000-0000-0000-0000-000000000001', 'Sales'); INSERT INTO Roles VALUES ('c1000000-0000-0000-0000-000000000001', 0); " +
+                "INSERT INTO Departments VALUES ('b1000000-0000-0000-0000-000000000001', 'Sales'), ('b1000000-0000-0000-0000-000000000002', 'Other'); " +
+                "INSERT INTO UsersDepartments VALUES ('d1000000-0000-0000-0000-000000000001', 'b1000000-0000-0000-0000-000000000001'); INSERT INTO Roles VALUES ('c1000000-0000-0000-0000-000000000001', 0); " +
                 "INSERT INTO Users (idUsers, login, idEmployees, idRoles, automaticApproval, changePasswordNextLogin, adminApproval, need2FA) VALUES " +
                 "('d1000000-0000-0000-0000-000000000001', 'admin', NULL, 'c1000000-0000-0000-0000-000000000001', 0, 0, 0, 0), ('d1000000-0000-0000-0000-000000000002', 'maria', '" + Maria + "', NULL, 1, 0, 1, 0); " +
                 "INSERT INTO Countries VALUES ('11000000-0000-0000-0000-000000000001', 'Portugal'), ('11000000-0000-0000-0000-000000000003', 'France'); " +
@@ -40,7 +41,7 @@ namespace time.track.tests
                 "removeLunchHour, removeLunchHourWithoutMoviments, ignoreHolidays, ignoreExtraHours, dislocated, country, city, identityTicket, photo) VALUES " +
                 "('" + Maria + "', 'b1000000-0000-0000-0000-000000000001', '42', 'Maria Joana Silva', '1990-05-20', '2015-03-01', '2030-12-31', '2024-01-01', '2031-01-01', '2025-01-01', '2027-01-01', " +
                 "1, 0, 1, 2, 1, 1, 1, 0, 0, 1, 1, 1, 0, 0, 0, 0, '11000000-0000-0000-0000-000000000003', '12000000-0000-0000-0000-000000000002', '0', 'maria.png'), " +
-                "('" + Rui + "', 'b1000000-0000-0000-0000-000000000001', '7', 'Rui', '1980-01-01', '2010-01-01', '2030-12-31', '2024-01-01', '2031-01-01', '2025-01-01', '2027-01-01', " +
+                "('" + Rui + "', 'b1000000-0000-0000-0000-000000000002', '7', 'Rui', '1980-01-01', '2010-01-01', '2030-12-31', '2024-01-01', '2031-01-01', '2025-01-01', '2027-01-01', " +
                 "0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, NULL, 1, NULL, 1, 0, '11000000-0000-0000-0000-000000000001', '12000000-0000-0000-0000-000000000001', '5', 'defaultMen.gif'); " +
                 "INSERT INTO EmployeesPictures VALUES ('" + Maria + "', 'maria.png', X'" + photo + "'); " +
                 "INSERT INTO EmployeesPackageHours VALUES ('" + Maria + "', 'hourPackageDayToUse', '2;3;8'), ('" + Maria + "', 'hoursPackageAutomaticallyApproved', 'True'); " +
@@ -119,6 +120,7 @@ namespace time.track.tests
             string html = Open(Maria);
 
             Assert.Equal("Maria Joana Silva", Value(html, "ASPxTextBoxName"));
+            Assert.Contains("<span id=\"SelectionTree_DdNodes\"><input type=\"text\" value=\"Sales\"", html);
             Assert.Equal("", Value(html, "ASPxTextBoxIdentityTicket"));
             Assert.Equal("Maria Silva", Value(html, "ASPxTextBoxDeviceName"));
             Assert.Equal("CARD-77", Value(html, "ASPxTextBoxCardNumber"));
@@ -173,6 +175,7 @@ namespace time.track.tests
             Assert.False(Checked(page[0], "ASPxCheckBoxRemoveLunchHour") || Checked(page[0], "ASPxCheckBoxHolidaysIgnored"));
             Assert.True(Checked(page[0], "ASPxCheckBoxExtraHoursIgnored"));
             Assert.Equal("Lisboa", Selected(page[0], "ASPxComboBoxCity"));
+            Assert.Contains("<span id=\"SelectionTree_DdNodes\"><input type=\"text\" value=\"\"", page[0]);
             Assert.Matches("<img id=\"ASPxImagePhoto\" src=\"[^\"]*images/defaultMen\\.gif\"", page[0]);
             Assert.Contains("value=\"Sunday; Saturday; \"", page[0]);
             Assert.Contains("removeLunchHour not defined for employee (id):  " + Rui, page[1]);

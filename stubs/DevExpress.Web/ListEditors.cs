@@ -168,7 +168,7 @@ namespace DevExpress.Web {
 
 	[ParseChildren(true), PersistChildren(false)]
 	public class ASPxDropDownEdit : WebControl, INamingContainer {
-		public string Text { get; set; }
+		public string Text { get; set; } = "";
 
 		[PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(ASPxDropDownEdit)), Browsable(false)]
 		public ITemplate DropDownWindowTemplate { get; set; }

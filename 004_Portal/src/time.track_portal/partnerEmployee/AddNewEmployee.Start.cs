@@ -71,7 +71,7 @@ public partial class AddNewEmployee : BasePageExtended
             DataTable dtEmployee = DbMethods.GetEmployeeDetails(idEmployee);
             if (dtEmployee != null && dtEmployee.Rows.Count > 0)
             {
-                mine = true;
+                mine = Guid.TryParse(dtEmployee.Rows[0]["idDepartment"].ToString(), out Guid idDepartment) && TimeTrackLogic.Logic.EmployeeDetails.DepartmentIds.Contains(idDepartment);
                 LoadEmployeeDetails(dtEmployee.Rows[0], idEmployee);
             }
         }

@@ -53,16 +53,19 @@ public partial class AddNewEmployee : BasePageExtended
         }
         loadLanguageResources();
 
-        BindComboBox(ASPxComboBoxCountry, DbMethods.GetCountries(), "idCountries");
-        BindComboBox(ASPxComboBoxNationality, DbMethods.GetCountries(), "idCountries");
-        BindComboBox(ASPxComboBoxPassportCountry, DbMethods.GetCountries(), "idCountries");
-        BindComboBox(ASPxComboBoxCity, DbMethods.GetCities(), "idCities");
-        BindComboBox(ASPxComboBoxIdentityTicketPlace, DbMethods.GetCities(), "idCities");
-        BindComboBox(ASPxComboBoxWorkCity, DbMethods.GetCities(), "idCities");
+        DataTable countries = DbMethods.GetCountries();
+        BindComboBox(ASPxComboBoxCountry, countries, "idCountries");
+        BindComboBox(ASPxComboBoxNationality, countries, "idCountries");
+        BindComboBox(ASPxComboBoxPassportCountry, countries, "idCountries");
+        DataTable cities = DbMethods.GetCities();
+        BindComboBox(ASPxComboBoxCity, cities, "idCities");
+        BindComboBox(ASPxComboBoxIdentityTicketPlace, cities, "idCities");
+        BindComboBox(ASPxComboBoxWorkCity, cities, "idCities");
         BindComboBox(ASPxComboBoxAcademicDegree, DbMethods.GetAcademicDegrees(), "idAcademicDegrees");
         BindComboBox(ASPxComboBoxRegime, DbMethods.GetWorkRegimes(), "idWorkRegimes");
-        BindComboBox(ASPxComboBoxIdentityTicketType1, DbMethods.GetIdentificationTypes(), "idIdentificationTypes");
-        BindComboBox(ASPxComboBoxIdentityTicketType2, DbMethods.GetIdentificationTypes(), "idIdentificationTypes");
+        DataTable identificationTypes = DbMethods.GetIdentificationTypes();
+        BindComboBox(ASPxComboBoxIdentityTicketType1, identificationTypes, "idIdentificationTypes");
+        BindComboBox(ASPxComboBoxIdentityTicketType2, identificationTypes, "idIdentificationTypes");
         BindComboBox(ASPxComboBoxGmtTime, DbMethods.GetGmtTimes(), "value");
 
         idEmployee = Request.QueryString["id"];

@@ -25,4 +25,5 @@ public partial class BasePageExtended : Page
     {
         get { return int.TryParse(Request["radioButtonTemperatureFilterSelected"], out int filter) ? filter : 0; }
     }
+
 }

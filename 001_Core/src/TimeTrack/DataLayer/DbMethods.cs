@@ -371,7 +371,7 @@ namespace DataLayer
             if (resume.IsNew)
             {
                 resume.IdWorkResume = Guid.NewGuid();
-                sql += String.Format("INSERT INTO [WorkResume] (idWorkResume, idEmployees, date) VALUES ('{0}', '{1}', '{2}') ", resume.IdWorkResume, resume.IdEmployee, Date(resume.Date));
+                sql += String.Format("INSERT INTO [WorkResume] (idWorkResume, idEmployees, date) VALUES ('{0}', '{1}', '{2}'); ", resume.IdWorkResume, resume.IdEmployee, Date(resume.Date));
             }
             sql += String.Format("UPDATE [WorkResume] SET {0} WHERE idWorkResume = '{1}'", values, resume.IdWorkResume);
             try

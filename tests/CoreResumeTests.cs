@@ -103,22 +103,29 @@ namespace time.track.tests
         }
 
         [Fact]
-        public void AbsenceThatDiscountsLowersTheExpectedTimeAndCoversTheLateEntry()
+        public void AbsenceThatDiscountsLowersTheExpectedTimeAndCoversTheLateEntryAndASystemFaultIsAFault()
         {
             EmployeesWorkResumeInformation info = Info("11:00", "13:00", "14:00", "18:00");
-            info.AbsencesList.Add(new AbsenceWithReasonDto
-            {
-                Absence = new AbsenceDto { StartDate = Day.AddHours(9), EndDate = Day.AddHours(11), Hours = 2, Reason = Doctor.IdReasons.ToString() },
-                Reason = Doctor
-            });
+            info.AbsencesList.Add(Absence(9, 11, Doctor));
             DataRow row = Resume(info);
 
             Assert.Equal("06:00", Time(row, "efectiveWorkHours"));
             Assert.Equal(Oids.idWorkInformationNormal, Information(row));
             Assert.True(Convert.ToBoolean(row["isOnAbsences"]));
             Assert.Equal(2, Convert.ToInt32(row["absenceHours"]));
-            Assert.False(Convert.ToBoolean(row["late"]));
+            Assert.False(Convert.ToBoolean(row["late"]) || Convert.ToBoolean(row["fault"]));
+
+            info.AbsencesList.Add(Absence(18, 19, new ReasonDto { IdReasons = Oids.idReasonSystemFault, Name = "Fault" }));
+            row = Resume(info);
+            Assert.True(Convert.ToBoolean(row["fault"]));
+            Assert.Equal(2, Convert.ToInt32(row["absenceHours"]));
         }
+
+        static AbsenceWithReasonDto Absence(int from, int to, ReasonDto reason) => new AbsenceWithReasonDto
+        {
+            Absence = new AbsenceDto { StartDate = Day.AddHours(from), EndDate = Day.AddHours(to), Hours = to - from, Reason = reason.IdReasons.ToString() },
+            Reason = reason
+        };
 
         [Fact]
         public void DayWithoutMovementsIsAFaultAndDayWithoutScheduleIsAllExtra()

@@ -21,7 +21,6 @@ namespace time.track.logic
         {
             return date.Date.AddDays(1).AddSeconds(-1);
         }
-    
 
         public const int MaxPictureSize = 400;
 

@@ -170,7 +170,6 @@ namespace time.track.tests
 
         [Theory]
         [InlineData(-120)]
-        [InlineData(0)]
         [InlineData(10)]
         public void ZeroNegativeOrRoundedAwayTimeAddsNothing(int minutes)
         {

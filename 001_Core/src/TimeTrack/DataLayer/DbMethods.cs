@@ -422,12 +422,6 @@ namespace DataLayer
             return table;
         }
     
-        public DataTable getUserByLogin(string login)
-        {
-            string sql = String.Format("SELECT idUsers FROM [Users] WHERE login = '{0}'", Text(login));
-            return GetTable(sql);
-        }
-
         public DataTable GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(string idEmployee, DateTime startDate, DateTime endDate, bool onlyTimeMoviments)
         {
             string sql = String.Format(

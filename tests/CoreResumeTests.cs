@@ -140,24 +140,53 @@ namespace time.track.tests
             Assert.Equal("first 1 second 1.25", ExtraHours());
         }
 
-        [Fact]
-        public void VacationDayExpectsNoWorkAndAWorkedOneIsGivenBack()
+        static VacationDto Vacation(int from, int to, decimal days)
         {
             TestDatabase.Execute("INSERT INTO Vacations (idVacations, idEmployees, startDate, endDate, numberDays) VALUES ('e3000000-0000-0000-0000-000000000001', '" + Emp + "', '2026-03-10 00:00:00', '2026-03-10 23:59:59', 1)");
-            VacationDto vacation = new VacationDto { IdVacations = new Guid("e3000000-0000-0000-0000-000000000001"), StartDate = Day, EndDate = Day.AddDays(1).AddSeconds(-1), NumberDays = 1 };
+            return new VacationDto { IdVacations = new Guid("e3000000-0000-0000-0000-000000000001"), StartDate = Day.AddHours(from), EndDate = Day.AddHours(to), NumberDays = days };
+        }
+
+        // a worked vacation day stays a vacation day, and a second run gives the same row
+        static DataRow ResumeTwiceOnVacation(EmployeesWorkResumeInformation info)
+        {
+            string first = string.Join("|", Resume(info).ItemArray.Skip(1));
+            DataRow row = Resume(info);
+            Assert.Equal(first, string.Join("|", row.ItemArray.Skip(1)));
+            Assert.True(Convert.ToBoolean(row["isOnVacancies"]));
+            Assert.False(Convert.ToBoolean(row["late"]) || Convert.ToBoolean(row["fault"]));
+            Assert.Equal(1, Query("SELECT * FROM Vacations").Rows.Count);
+            return row;
+        }
+
+        [Fact]
+        public void VacationDayExpectsNoWorkAndAWorkedOneIsAllExtra()
+        {
+            VacationDto vacation = Vacation(0, 24, 1);
             EmployeesWorkResumeInformation info = Info();
             info.VacationsList.Add(vacation);
-            DataRow row = Resume(info);
-            Assert.True(Convert.ToBoolean(row["isOnVacancies"]));
-            Assert.False(Convert.ToBoolean(row["fault"]));
+            ResumeTwiceOnVacation(info);
 
             info = Info("09:00", "13:00", "14:00", "18:00");
             info.VacationsList.Add(vacation);
             TestDatabase.Execute("DELETE FROM WorkResume");
-            row = Resume(info);
-            Assert.False(Convert.ToBoolean(row["isOnVacancies"]));
-            Assert.Equal(Oids.idWorkInformationNormal, Information(row));
-            Assert.Equal(0, Query("SELECT * FROM Vacations").Rows.Count);
+            DataRow row = ResumeTwiceOnVacation(info);
+            Assert.Equal("00:00", Time(row, "efectiveWorkHours"));
+            Assert.Equal("08:00", Time(row, "fullEfectiveWorkHours"));
+            Assert.Equal("08:00", Time(row, "extraHours"));
+            Assert.Equal(Oids.idWorkInformationExtraHours, Information(row));
+            Assert.EndsWith("|| employee work and is on vacations or in absences", row["comments"].ToString());
+            Assert.Equal("first 1 second 7", ExtraHours());
+        }
+
+        [Fact]
+        public void WorkedHalfDayVacationExpectsTheOtherHalf()
+        {
+            EmployeesWorkResumeInformation info = Info("14:00", "18:00");
+            info.VacationsList.Add(Vacation(9, 13, 0.5m));
+            DataRow row = ResumeTwiceOnVacation(info);
+            Assert.Equal("04:00", Time(row, "efectiveWorkHours"));
+            Assert.Equal("00:00", Time(row, "extraHours"));
+            Assert.Equal("", ExtraHours());
         }
 
         [Fact]

@@ -683,11 +683,6 @@ namespace DataLayer
             return GetTable(sql);
         }
 
-        public void deleteVacation(Guid idVacation)
-        {
-            ExecuteScalar(String.Format("DELETE FROM [Vacations] WHERE idVacations = '{0}'", idVacation), false, false, false);
-        }
-
         public bool saveWorkResume(time.track.logic.Dtos.WorkResumeDto resume, int dispensationMinutes, bool halfDayHoliday)
         {
             string values = String.Format(

@@ -155,9 +155,7 @@ namespace time.track.logic
             {
                 return;
             }
-            Log.Info($"Employee {idEmployee} worked on a vacation day ({Utils.DateTimeToStringOnlyDate(date)}): the day is given back");
-            _logic.DbMethods.deleteVacation(vacationDto.IdVacations);
-            resume.IsOnVacancies = false;
+            Log.Info($"Employee {idEmployee} worked on a vacation day ({Utils.DateTimeToStringOnlyDate(date)})");
         }
 
         private bool SaveWorkResume(EmployeesWorkResumeInformation employeesWorkResumeInformation, List<AbsenceWithReasonDto> absenceForDate, WorkResumeDto resume, DateTime date, List<MovementDto> movLst,

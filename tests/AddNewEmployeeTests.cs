@@ -40,9 +40,9 @@ namespace time.track.tests
                 "maritalStatus, devicePrivilege, hoursPackage, differentPackageHoursConfigurations, differentParameters, differentTypeExtraHours, allowAllZones, allowAllTasks, allowAllDocumentsType, " +
                 "removeLunchHour, removeLunchHourWithoutMoviments, ignoreHolidays, ignoreExtraHours, dislocated, country, city, identityTicket, photo) VALUES " +
                 "('" + Maria + "', 'b1000000-0000-0000-0000-000000000001', '42', 'Maria Joana Silva', '1990-05-20', '2015-03-01', '2030-12-31', '2024-01-01', '2031-01-01', '2025-01-01', '2027-01-01', " +
-                "1, 0, 1, 2, 1, 1, 1, 0, 0, 1, 1, 1, 0, 0, 0, 0, '11000000-0000-0000-0000-000000000003', '12000000-0000-0000-0000-000000000002', '0', 'maria.png'), " +
-                "('" + Rui + "', 'b1000000-0000-0000-0000-000000000002', '7', 'Rui', '1980-01-01', '2010-01-01', '2030-12-31', '2024-01-01', '2031-01-01', '2025-01-01', '2027-01-01', " +
-                "0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, NULL, 1, NULL, 1, 0, '11000000-0000-0000-0000-000000000001', '12000000-0000-0000-0000-000000000001', '5', 'defaultMen.gif'); " +
+                "1, 0, 1, 2, 1, 1, 1, 0, 0, 1, 1, 1, 0, 0, 0, 0, '11000000-0000-0000-0000-000000000003', '12000000-0000-0000-0000-000000000002', '0', 'maria.png'); " +
+                "INSERT INTO Employees (idEmployees, idDepartment, number, name, rhEmployeeNumber, ignoreExtraHours, country, city, photo) VALUES " +
+                "('" + Rui + "', 'b1000000-0000-0000-0000-000000000002', '7', 'Rui', 'RH-7', 1, '11000000-0000-0000-0000-000000000001', '12000000-0000-0000-0000-000000000001', 'defaultMen.gif'); " +
                 "INSERT INTO EmployeesPictures VALUES ('" + Maria + "', 'maria.png', X'" + photo + "'); " +
                 "INSERT INTO EmployeesPackageHours VALUES ('" + Maria + "', 'hourPackageDayToUse', '2;3;8'), ('" + Maria + "', 'hoursPackageAutomaticallyApproved', 'True'); " +
                 "INSERT INTO EmployeesParameters VALUES ('f1000000-0000-0000-0000-000000000001', '" + Maria + "', 'gmtTime', '1'), ('f1000000-0000-0000-0000-000000000002', '" + Maria + "', 'twoMovesADay', '1'); " +
@@ -168,9 +168,12 @@ namespace time.track.tests
         }
 
         [Fact]
-        public void EmptyLunchAndHolidayFlagsLeaveTheirBoxesUncheckedAndAreLogged()
+        public void MinimalEmployeeOpensTheWholeFormAndEmptyLunchAndHolidayFlagsAreLogged()
         {
             string[] page = host.Run("id=" + Rui, null);
+
+            Assert.Equal("RH-7", Value(page[0], "ASPxTextBoxPrimaverCode"));
+            Assert.Equal(3, Regex.Matches(page[1], " ERROR ").Count); // only the three empty flags below
 
             Assert.False(Checked(page[0], "ASPxCheckBoxRemoveLunchHour") || Checked(page[0], "ASPxCheckBoxHolidaysIgnored"));
             Assert.True(Checked(page[0], "ASPxCheckBoxExtraHoursIgnored"));

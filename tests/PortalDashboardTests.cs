@@ -23,8 +23,8 @@ namespace time.track.tests
             TestDatabase.Execute(
                 "INSERT INTO Departments VALUES ('" + Sales + "', 'Sales'), ('" + Other + "', 'Other'); " +
                 "INSERT INTO Roles VALUES ('c0000000-0000-0000-0000-000000000001', 0), ('c0000000-0000-0000-0000-000000000002', 1); " +
-                "INSERT INTO Employees (idEmployees, idDepartment, number, name) VALUES ('a0000000-0000-0000-0000-000000000001', '" + Sales + "', '1', 'Ana'), " +
-                "('a0000000-0000-0000-0000-000000000002', '" + Sales + "', '2', 'Bruno'), ('a0000000-0000-0000-0000-000000000003', '" + Other + "', '3', 'Carla'); " +
+                "INSERT INTO Employees (idEmployees, idDepartment, number, name, rhEmployeeNumber) VALUES ('a0000000-0000-0000-0000-000000000001', '" + Sales + "', '1', 'Ana', 'RH-1'), " +
+                "('a0000000-0000-0000-0000-000000000002', '" + Sales + "', '2', 'Bruno', 'RH-2'), ('a0000000-0000-0000-0000-000000000003', '" + Other + "', '3', 'Carla', 'RH-3'); " +
                 "INSERT INTO Users (idUsers, login, idEmployees, idRoles) VALUES ('d0000000-0000-0000-0000-000000000001', 'boss', NULL, 'c0000000-0000-0000-0000-000000000001'), " +
                 "('d0000000-0000-0000-0000-000000000002', 'data', NULL, 'c0000000-0000-0000-0000-000000000002'); " +
                 "INSERT INTO UsersDepartments VALUES ('d0000000-0000-0000-0000-000000000001', '" + Sales + "'); " +
@@ -114,9 +114,9 @@ namespace time.track.tests
         {
             string[] sources = ProofOfLife("boss", "startDate=2026-03-01&endDate=2026-03-31&optionSelected=0");
 
-            Assert.Equal("{\"Number\": \"1\",\"Name\": \"Ana\",\"Department\": \"Sales\",\"DateProofOfLife\": \"2026-03-02\",\"DateNextProofOfLife\": \"2026-03-05\",\"Notes\": \"done\", " +
+            Assert.Equal("{\"Number\": \"RH-1\",\"Name\": \"Ana\",\"Department\": \"Sales\",\"DateProofOfLife\": \"2026-03-02\",\"DateNextProofOfLife\": \"2026-03-05\",\"Notes\": \"done\", " +
                 "\"Status\": \"../images/validar.png\", \"divClass\": \"proofOlLifeClassGreen\" }, " +
-                "{\"Number\": \"2\",\"Name\": \"Bruno\",\"Department\": \"Sales\",\"DateProofOfLife\": \"-\",\"DateNextProofOfLife\": \"2026-03-20\",\"Notes\": \"late\", " +
+                "{\"Number\": \"RH-2\",\"Name\": \"Bruno\",\"Department\": \"Sales\",\"DateProofOfLife\": \"-\",\"DateNextProofOfLife\": \"2026-03-20\",\"Notes\": \"late\", " +
                 "\"Status\": \"../images/Delete.png\", \"divClass\": \"proofOlLifeClassRed\" }", sources[0]);
             Assert.Equal(" { \"language\": \"Suspended\", \"percent\": 1, \"color\": \"#E74E34\" }, { \"language\": \"Regular\", \"percent\": 1, \"color\": \"#93C949\" }", sources[1]);
             Assert.Equal("{date: \"2026-03-02\", total: 2}", sources[2]);

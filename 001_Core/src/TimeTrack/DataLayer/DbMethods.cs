@@ -54,7 +54,7 @@ namespace DataLayer
         {
             return GetTable(String.Format(
                 "SET DATEFORMAT ymd " +
-                "SELECT e.number as rhEmployeeNumber, e.name, d.name as department, p.dateProofOfLife as DateProofOfLife, p.dateNextProofOfLife, ISNULL(p.notes, '') as notes, p.status " +
+                "SELECT e.rhEmployeeNumber, e.name, d.name as department, p.dateProofOfLife as DateProofOfLife, p.dateNextProofOfLife, ISNULL(p.notes, '') as notes, p.status " +
                 "FROM [ProofOfLife] p INNER JOIN [Employees] e ON e.idEmployees = p.idEmployees LEFT JOIN [Departments] d ON d.idDepartments = e.idDepartment " +
                 "WHERE e.idDepartment IN ({0}) AND p.dateNextProofOfLife BETWEEN '{1}' AND '{2}'{3} ORDER BY e.name"
                 , DepartmentsIn(departmentIds)

@@ -58,8 +58,8 @@ namespace time.track.tests
                 .OrderBy(x => x, StringComparer.Ordinal));
         }
 
-        // worked from 14:00 to lastMovement (night window 22:00-06:00), under the 09:00-18:00 schedule or none
-        void Add(string types, double hours, string day = "2026-12-10", string lastMovement = "20:00", bool hasSchedule = true, bool isHoliday = false)
+        // worked from firstMovement to lastMovement (night window 22:00-06:00), under the 09:00-18:00 schedule or none
+        void Add(string types, double hours, string day = "2026-12-10", string lastMovement = "20:00", bool hasSchedule = true, bool isHoliday = false, string firstMovement = "14:00")
         {
             DateTime date = DateTime.Parse(day);
             if (hasSchedule)
@@ -69,7 +69,7 @@ namespace time.track.tests
             ScheduleDto schedule = new Schedules(logic, Emp.ToString(), date, true, true).SchedulesDto;
             List<MovementDto> movements = new List<MovementDto>
             {
-                new MovementDto { Date = date.AddHours(14), MovimentType = Oids.idMovimentTypeEntry.ToString() },
+                new MovementDto { Date = date + TimeSpan.Parse(firstMovement), MovimentType = Oids.idMovimentTypeEntry.ToString() },
                 new MovementDto { Date = date + TimeSpan.Parse(lastMovement), MovimentType = Oids.idMovimentTypeExit.ToString() },
             };
             EmployeeParametersDto parameters = new EmployeeParametersDto { ExtraHourNightShift = DateTime.MinValue.AddHours(22), ExtraHourNightShiftEnd = DateTime.MinValue.AddHours(6) };
@@ -121,17 +121,18 @@ namespace time.track.tests
         }
 
         [Theory]
-        [InlineData(2, "UntilLimit=3")]
-        [InlineData(8.5, "AfterLimit=1.5 UntilLimit=1.5")]
-        [InlineData(10, "AfterLimit=3")]
-        public void TheMonthsUntilLimitHoursFillUpToTheLimitAndTheAfterLimitTypeTakesTheRest(double before, string expected)
+        [InlineData(2, "UntilLimit:10 AfterLimit:10 First", "UntilLimit=3")]
+        [InlineData(8.5, "UntilLimit:10 AfterLimit:10 First", "AfterLimit=1.5 UntilLimit=1.5")]
+        [InlineData(10, "UntilLimit:10 AfterLimit:10 First", "AfterLimit=3")]
+        [InlineData(8.5, "UntilLimit:10 First", "First=1.5 UntilLimit=1.5")]
+        public void TheMonthsUntilLimitHoursFillUpToTheLimitAndTheAfterLimitTypeTakesTheRest(double before, string types, string expected)
         {
             // the month starts on the 16th: neither the row of the 10th nor the one of another type count
             Row("2026-11-10", 5, "UntilLimit");
             Row("2026-11-25", 4, "First");
             Row("2026-11-20", before, "UntilLimit");
 
-            Add("UntilLimit:10 AfterLimit:10 First", 3);
+            Add(types, 3);
 
             Assert.Equal(expected, Rows());
         }
@@ -140,9 +141,10 @@ namespace time.track.tests
         [InlineData("FirstNight SecondNight Night First", 3, "First=1 SecondNight=2")]
         [InlineData("FirstNight SecondNight Night First", 1.5, "FirstNight=1 SecondNight=0.5")]
         [InlineData("Night First", 3, "First=1.5 Night=1.5")]
-        public void NightTimeGoesToTheNightTypes(string types, double hours, string expected)
+        [InlineData("FirstNight Night First", 0.5, "First=0.25 FirstNight=0.25", "22:15")]
+        public void NightTimeGoesToTheNightTypes(string types, double hours, string expected, string lastMovement = "23:30")
         {
-            Add(types, hours, lastMovement: "23:30");
+            Add(types, hours, lastMovement: lastMovement);
 
             Assert.Equal(expected, Rows());
         }
@@ -166,6 +168,23 @@ namespace time.track.tests
             Add(types, 3, lastMovement: "23:30", hasSchedule: hasSchedule);
 
             Assert.Equal(expected, Rows());
+        }
+
+        [Theory]
+        [InlineData("OnDayOff First", false, "-02:00", "02:00", "First=2 OnDayOff=2", "")]
+        [InlineData("OnDayOff First", false, "20:00", "1.02:00", "First=4", "OnDayOff=2")]
+        [InlineData("Holidays First", true, "-02:00", "02:00", "First=2 Holidays=2", "")]
+        public void TimeBeforeOrAfterTheScheduleOnADayOffOrHolidayGoesToItsType(string types, bool holidayBefore, string firstMovement, string lastMovement, string expected, string expectedNextDay)
+        {
+            // the schedule only on the 10th: the 9th and the 11th are days off
+            logic.Parameters.ParametersDto.TimeBeforeOrAfterScheduleAsDayOff = true;
+            TestDatabase.Execute("INSERT INTO EmployeesSchedules (idEmployeesSchedules, idEmployees, idSchedules, startDate, endDate) VALUES ('" + Guid.NewGuid() + "', '" + Emp + "', 'f0000000-0000-0000-0000-000000000001', '2026-12-10 00:00:00', '2026-12-10 00:00:00')" +
+                (holidayBefore ? "; INSERT INTO Holidays (idHolidays, date, country) VALUES ('" + Guid.NewGuid() + "', '2026-12-09 00:00:00', 'PT')" : ""));
+
+            Add(types, (TimeSpan.Parse(lastMovement) - TimeSpan.Parse(firstMovement)).TotalHours, lastMovement: lastMovement, hasSchedule: false, firstMovement: firstMovement);
+
+            Assert.Equal(expected, Rows());
+            Assert.Equal(expectedNextDay, Rows("2026-12-11"));
         }
 
         [Theory]

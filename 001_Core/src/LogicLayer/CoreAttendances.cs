@@ -39,7 +39,7 @@ namespace time.track.logic
                 //verificar se o colaborador tem entrada hoje e ontem antes do horario de entrada
                 DateTime dateFirstMovement = todayTimeMovementsList[0].Date;
                 DateTime dateLastMovement = todayTimeMovementsList[todayTimeMovementsList.Count - 1].Date;
-                if (dateFirstMovement < date.Date && dateFirstMovement < schedule.StartEntryHourDate && !schedule.EmployeeHasSchedule)
+                if (dateFirstMovement < date.Date && dateFirstMovement < schedule.StartEntryHourDate && !HasEmployeeSchedule(idEmployees.ToString(), date.AddDays(-1), out _, out _, out _))
                 {
                     for (int i = 0; i < todayTimeMovementsList.Count; i++)
                     {
@@ -76,7 +76,7 @@ namespace time.track.logic
                 if (dateLastMovement > date.Date.AddDays(1).AddSeconds(-1) && dateLastMovement > schedule.StopExitHourDate)
                 {
                     DateTime nextDay = date.AddDays(1);
-                    if (!schedule.EmployeeHasSchedule)
+                    if (!HasEmployeeSchedule(idEmployees.ToString(), nextDay, out _, out _, out _))
                     {
                         for (int i = todayTimeMovementsList.Count - 1; i >= 0; i--)
                         {
@@ -144,7 +144,7 @@ namespace time.track.logic
                 DateTime dateLastMovement = movementLast.Date;
                 if (isHolidayDayBefore && dateFirstMovement < date.Date && dateFirstMovement < schedule.StartEntryHourDate)
                 {
-                    if (!schedule.EmployeeHasSchedule)
+                    if (!HasEmployeeSchedule(idEmployees.ToString(), date.AddDays(-1), out _, out _, out _))
                     {
                         for (int i = 0; i < todayTimeMovementsList.Count; i++)
                         {
@@ -331,6 +331,9 @@ namespace time.track.logic
                 }
             }
 
+            //as horas já lançadas acima saem das diurnas e depois das noturnas
+            extraHoursNight = Math.Min(extraHoursNight, totalHours);
+            extraHoursDay = Math.Round(totalHours - extraHoursNight, 2);
             //vamos verificar se existem horas noturnas
             if (extraHoursNight > 0)
             {
@@ -366,7 +369,7 @@ namespace time.track.logic
                         }
                         if (extraHoursNight > 0 && typeExtraHoursFirstNight != null && extraHoursDay < 1)
                         {
-                            double temp = 1 - extraHoursDay;
+                            double temp = Math.Min(1 - extraHoursDay, extraHoursNight);
                             AddExtraHoursDto(idEmployees, date, date, Convert.ToDecimal(temp), typeExtraHoursFirstNight.IdTypeExtraHours, typeExtraHoursFirstNight.IdTypeExtraHoursByCountry);
                             extraHoursNight -= temp;
                         }

@@ -1,7 +1,8 @@
 // Stand-in for the obfuscator that protects time.track.logic: it writes the two manifest resources that
-// the injected runtime (003_…) reads. The string table is encoded with the runtime's own transform
-// (its keystream depends on the key alone, so encoding is the same transform as decoding): this
-// program embeds a known resource, lets the runtime decode it, and takes the keystream from the result.
+// the injected runtime (time.track.logic/OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB) reads. The string table
+// is encoded with the runtime's own transform (its keystream depends on the key alone, so encoding is the
+// same transform as decoding): this program embeds a known resource, lets the runtime decode it, and takes
+// the keystream from the result.
 // The integrity table holds one offset, 0x3C (e_lfanew), AES-CBC with the zero key and IV.
 using System;
 using System.IO;

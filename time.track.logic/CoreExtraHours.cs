@@ -49,7 +49,7 @@ namespace time.track.logic
                         {
                             if (i + 1 < todayTimeMovementsList.Count)
                             {
-                                DateTime dateTimeTemp = Convert.ToDateTime(todayTimeMovementsList[i + 1].Date);
+                                DateTime dateTimeTemp = todayTimeMovementsList[i + 1].Date;
                                 if (dateTimeTemp > date)
                                 {
                                     dateTimeTemp = date;
@@ -270,7 +270,7 @@ namespace time.track.logic
                     {
                         dateTime = dateTime.AddMonths(-1);
                     }
-                    DataTable dataTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployees.ToString(), dateTime, date.Date.AddSeconds(-1), "20bc091b-dfce-43d9-b09d-d45a989ff211");
+                    DataTable dataTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployees.ToString(), dateTime, date.Date.AddSeconds(-1), Oids.idTypeExtraHoursUntilLimit.ToString());
                     for (int i = 0; i < dataTable.Rows.Count; ++i)
                     {
                         totalExtraHoursUntilLimit += SharedUtils.GetDouble(dataTable.Rows[i]["quantity"]);
@@ -312,7 +312,7 @@ namespace time.track.logic
                     {
                         dateTime = dateTime.AddMonths(-1);
                     }
-                    DataTable dataTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployees.ToString(), dateTime, date, "20bc091b-dfce-43d9-b09d-d45a989ff211");
+                    DataTable dataTable = _logic.DbMethods.GetEmployeeDatePeriodExtraHours(idEmployees.ToString(), dateTime, date, Oids.idTypeExtraHoursUntilLimit.ToString());
                     for (int i = 0; i < dataTable.Rows.Count; ++i)
                     {
                         totalExtraHoursAfterLimit += SharedUtils.GetDouble(dataTable.Rows[i]["quantity"]);

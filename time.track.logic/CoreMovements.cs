@@ -21,19 +21,18 @@ namespace time.track.logic
         {
             try
             {
-                time.track.utils.Shared.Log.Debug($"addMove, date: {date}, idEmployee: {idEmployee}, employeeName: {employeeName}, idSchedule: {idSchedule}," +
+                Log.Debug($"addMove, date: {date}, idEmployee: {idEmployee}, employeeName: {employeeName}, idSchedule: {idSchedule}," +
                     $" moveType: {moveType}, idDevice: {idDevice}, photo: {photo}, infoString: {infoString}, workCode: {workCode}, tnaEvent: {tnaEvent}, justification: {justification}");
 
                 // If is duplicated
                 if (IsDuplicatedMoviment(date, idEmployee, true))
                     return ("-1");
 
-                if (SharedUtils.IsWorkCodeMovement(workCode) && idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && idSchedule != "-1" && reasonDto != null)
+                if (SharedUtils.IsWorkCodeMovement(workCode) && idSchedule != Oids.idScheduleNoSchedule.ToString() && idSchedule != "-1" && reasonDto != null)
                 {
                     Schedules schedule = new Schedules(_logic, idSchedule);
 
                     DateTime startOfDay = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
-                    startOfDay = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
                     startOfDay = startOfDay.AddHours(schedule.SchedulesDto.HourToChangeDay.Hour).AddMinutes(schedule.SchedulesDto.HourToChangeDay.Minute);
                     if (schedule.SchedulesDto.StartPreviousDay)
                     {
@@ -168,14 +167,13 @@ namespace time.track.logic
                             }
                             else if (!allMovsTimeAndAccess)
                             {
-                                time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "moviment classified with time and access");
+                                Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "moviment classified with time and access");
                                 isTime = false;
                                 DateTime startOfDayShift2 = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
-                                if (idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af" && idSchedule != "-1")
+                                if (idSchedule != Oids.idScheduleNoSchedule.ToString() && idSchedule != "-1")
                                 {
                                     Schedules schedule2 = new Schedules(_logic, idSchedule);
 
-                                    startOfDayShift2 = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
                                     startOfDayShift2 = startOfDayShift2.AddHours(schedule2.SchedulesDto.HourToChangeDay.Hour).AddMinutes(schedule2.SchedulesDto.HourToChangeDay.Minute);
                                     if (schedule2.SchedulesDto.StartPreviousDay)
                                     {
@@ -186,7 +184,7 @@ namespace time.track.logic
                                 DateTime endOfDayShift2 = startOfDayShift2.AddDays(1).AddSeconds(-1);
                                 if(_logic.Parameters.ParametersDto.TimeBetweenAccessMovs > 0)
                                 {
-                                    time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "TimeBetweenAccessMovs has value:" + _logic.Parameters.ParametersDto.TimeBetweenAccessMovs );
+                                    Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "TimeBetweenAccessMovs has value:" + _logic.Parameters.ParametersDto.TimeBetweenAccessMovs );
                                     DataTable moviments2 = _logic.DbMethods.GetLastEmployeeMovimentsFromintervalAll(
                                     idEmployee,
                                     date.AddMinutes(-_logic.Parameters.ParametersDto.TimeBetweenAccessMovs),
@@ -196,7 +194,7 @@ namespace time.track.logic
                                     // If the moviment is an exit, check for lasts entries. If the moviment is an entry, check for next exists. 
                                     if (moviments2 != null && moviments2.Rows.Count > 0)
                                     {
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in period of time access. Update moviments to access only");
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in period of time access. Update moviments to access only");
                                         foreach (DataRow row in moviments2.Rows)
                                         {
                                             _logic.DbMethods.updateMovimentInsertType(row["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
@@ -204,7 +202,7 @@ namespace time.track.logic
                                     }
                                     else
                                     {
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee does not have moviments in the selected time, moviment will be time moviment");
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee does not have moviments in the selected time, moviment will be time moviment");
                                         isTime = true;
                                     }
                                 }
@@ -213,39 +211,39 @@ namespace time.track.logic
                                     DataTable moviments2 = _logic.DbMethods.GetLastEmployeeMovimentsWithoutWorkCodeFrominterval(idEmployee, startOfDayShift2, endOfDayShift2, false);
                                     if (moviments2.Rows.Count > 0)
                                     {
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in the schedule");
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in the schedule");
                                         DateTime dateFirstMoviment = Convert.ToDateTime(moviments2.Rows[0]["date"]);
                                         DateTime dateLastMoviment = Convert.ToDateTime(moviments2.Rows[moviments2.Rows.Count - 1]["date"]);
 
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "dateFirstMoviment:" + dateFirstMoviment.ToString("yyyy-MM-dd HH:mm:ss"));
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "dateLastMoviment:" + dateLastMoviment.ToString("yyyy-MM-dd HH:mm:ss"));
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "date:" + date.ToString("yyyy-MM-dd HH:mm:ss"));
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "dateFirstMoviment:" + dateFirstMoviment.ToString("yyyy-MM-dd HH:mm:ss"));
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "dateLastMoviment:" + dateLastMoviment.ToString("yyyy-MM-dd HH:mm:ss"));
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "date:" + date.ToString("yyyy-MM-dd HH:mm:ss"));
                                         if (date < dateFirstMoviment)
                                         {
-                                            time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment before first moviment, this will be time moviment");
+                                            Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment before first moviment, this will be time moviment");
                                             isTime = true;
                                             insertType = 1;
                                             if (moviments2.Rows[0]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment)
                                             {
-                                                time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Update first moviment, remove time moviment");
+                                                Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Update first moviment, remove time moviment");
                                                 _logic.DbMethods.updateMovimentInsertType(moviments2.Rows[0]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
                                             }
                                         }
                                         else if (date > dateLastMoviment)
                                         {
-                                            time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment after last moviment, this will be time moviment");
+                                            Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment after last moviment, this will be time moviment");
                                             isTime = true;
                                             insertType = 1;
                                             if (moviments2.Rows[moviments2.Rows.Count - 1]["insertType"].ToString() == "1" && dateFirstMoviment != dateLastMoviment)
                                             {
-                                                time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Update last moviment, remove time moviment");
+                                                Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Update last moviment, remove time moviment");
                                                 _logic.DbMethods.updateMovimentInsertType(moviments2.Rows[moviments2.Rows.Count - 1]["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Does not exist moviments, this will be time moviment");
+                                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Does not exist moviments, this will be time moviment");
                                         isTime = true;
                                         insertType = 1;
                                     }
@@ -255,13 +253,13 @@ namespace time.track.logic
                     }
                     catch (Exception ex)
                     {
-                        time.track.utils.Shared.Log.Error(ex.Message ?? "", ex);
+                        Log.Error(ex.Message ?? "", ex);
                     }
                 }
 
 
                 bool movIsInApprovedRange = true;
-                if (idSchedule != "0c4ee874-5dfc-4f9d-8b8f-be71e65fb8af")
+                if (idSchedule != Oids.idScheduleNoSchedule.ToString())
                 {
                     bool requireApprovalOutsideSchedule = _logic.Parameters.ParametersDto.RequiredApprovalMovementsOutsideSchedule;
                     DataTable employee = _logic.DbMethods.getEmployee(idEmployee, false);
@@ -291,7 +289,6 @@ namespace time.track.logic
                         {
 
                             DateTime startOfDayShift = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
-                            startOfDayShift = new DateTime(date.Year, date.Month, date.Day, 0, 0, 0);
                             startOfDayShift = startOfDayShift.AddHours(schedule.SchedulesDto.HourToChangeDay.Hour).AddMinutes(schedule.SchedulesDto.HourToChangeDay.Minute);
                             if (schedule.SchedulesDto.StartPreviousDay)
                             {
@@ -326,7 +323,7 @@ namespace time.track.logic
                                 movIsInApprovedRange = false;
 
                             }
-                            else if (moveType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || moveType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                            else if (moveType == Oids.idMovimentTypeBreakExit.ToString() || moveType == Oids.idMovimentTypeBreakEntry.ToString())
                             {
                                 bool isBreak = false;
                                 schedule.LoadScheduleBreaks(startOfDayShift, endOfDayShift);
@@ -353,7 +350,7 @@ namespace time.track.logic
             }
             catch (Exception ex)
             {
-                time.track.utils.Shared.Log.Error("Error add moviment: " + ex.Message, ex);
+                Log.Error("Error add moviment: " + ex.Message, ex);
             }
             return "-1";
 
@@ -406,7 +403,7 @@ namespace time.track.logic
                         {
                             movIsInApprovedRange = false;
                         }
-                        else if (movementType == "e1129b5a-e175-4e50-8a4c-01a4f89d5a53" || movementType == "0570cc01-35b1-4060-a64b-dc047fcb5276")
+                        else if (movementType == Oids.idMovimentTypeBreakExit.ToString() || movementType == Oids.idMovimentTypeBreakEntry.ToString())
                         {
                             bool isBreak = false;
                             if (schedule.BreaksList.Count == 0)
@@ -500,7 +497,7 @@ namespace time.track.logic
                 else if (!manualyClassified && isTimeMoviment && isAccess && _logic.Parameters.ParametersDto.TimeBetweenAccessMovs > 0)
                 {
                     #region 26_04_2024_Check_Movimentos_Tempo_Mais_Antigos_E_Proximos_Para_Colocar_Como_Acesso
-                    time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "TimeBetweenAccessMovs has value:" + _logic.Parameters.ParametersDto.TimeBetweenAccessMovs);
+                    Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "TimeBetweenAccessMovs has value:" + _logic.Parameters.ParametersDto.TimeBetweenAccessMovs);
                     if (SharedUtils.IsExitMovement(movementType))
                     {
                         DataTable moviments2 = _logic.DbMethods.GetLastEmployeeMovimentsFromintervalAll(
@@ -512,12 +509,12 @@ namespace time.track.logic
                         if (moviments2 != null && moviments2.Rows.Count > 0)
                         {
                             bool updateCurrentMov = false;
-                            time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in period of time access. Update moviments to access only");
+                            Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee has moviments in period of time access. Update moviments to access only");
                             foreach (DataRow row2 in moviments2.Rows)
                             {
                                 if (!Convert.ToBoolean(row2["manualyClassified"]))
                                 {
-                                    time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Movs are not manualyClassified");
+                                    Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Movs are not manualyClassified");
 
                                     updateCurrentMov = true;
                                     _logic.DbMethods.updateMovimentInsertType(row2["idMoviments"].ToString(), 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
@@ -531,17 +528,17 @@ namespace time.track.logic
                             }
                             else
                             {
-                                time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "There are no movs not manualy classified in DataTable interval");
+                                Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "There are no movs not manualy classified in DataTable interval");
                             }
                         }
                         else
                         {
-                            time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee does not have moviments in the selected time, moviment will be time moviment");
+                            Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Employee does not have moviments in the selected time, moviment will be time moviment");
                         }
                     }
                     else
                     {
-                        time.track.utils.Shared.Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment is entry, don't check if is access mov");
+                        Log.Debug((_logic.ClientId != "" ? _logic.ClientId + " " : "") + "Moviment is entry, don't check if is access mov");
                     }
                     #endregion 
                 }
@@ -594,13 +591,13 @@ namespace time.track.logic
                     }
                     catch (Exception ex)
                     {
-                        time.track.utils.Shared.Log.Error("", ex);
+                        Log.Error("", ex);
                     }
                 }
             }
             catch (Exception ex)
             {
-                time.track.utils.Shared.Log.Error("", ex);
+                Log.Error("", ex);
             }
 
             return idMovType;

@@ -12,11 +12,11 @@ namespace time.track.logic
         {
             extraHours = extraHours.Subtract(TimeSpan.FromSeconds(extraHours.Seconds));
             var extraHourTypes = employeesWorkResumeInformation.Employee.DifferentTypeExtraHours;
-            double totalMinutesExtraHours;
+            double totalExtraHours;
             //arredondar extraHours conforme parametrização
             if (_logic.Parameters.ParametersDto.RoundParamExtraHours)
             {
-                int minValue = Convert.ToInt32(_logic.Parameters.ParametersDto.MinTimeForExtraHours);
+                int minValue = _logic.Parameters.ParametersDto.MinTimeForExtraHours;
                 int division = 60 / minValue;
                 for (int i = 0; i < division; i++)
                 {
@@ -37,16 +37,16 @@ namespace time.track.logic
                     }
                 }
 
-                totalMinutesExtraHours = extraHours.TotalHours;
+                totalExtraHours = extraHours.TotalHours;
             }
             else
             {
-                totalMinutesExtraHours = extraHours.TotalHours;
+                totalExtraHours = extraHours.TotalHours;
             }
 
-            totalMinutesExtraHours = Math.Round(totalMinutesExtraHours, 2);
+            totalExtraHours = Math.Round(totalExtraHours, 2);
 
-            if (totalMinutesExtraHours <= 0)
+            if (totalExtraHours <= 0)
                 return;
 
             var extraHoursList = GetEmployeeTypeExtraHour(
@@ -75,7 +75,7 @@ namespace time.track.logic
 
                     if (quantidade < limit)
                     {
-                        if (quantidade + totalMinutesExtraHours > limit)
+                        if (quantidade + totalExtraHours > limit)
                         {
                             double aux = limit - quantidade;
                             if (aux > 0)
@@ -83,13 +83,13 @@ namespace time.track.logic
                                 AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)aux,
                                     processExtraHoursUntilAfterLimitExtraHours.IdTypeExtraHours, processExtraHoursUntilAfterLimitExtraHours.IdTypeExtraHoursByCountry);
                             }
-                            totalMinutesExtraHours -= aux;
+                            totalExtraHours -= aux;
                         }
                         else
                         {
-                            if (totalMinutesExtraHours > 0)
+                            if (totalExtraHours > 0)
                             {
-                                AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalMinutesExtraHours,
+                                AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalExtraHours,
                                     processExtraHoursUntilAfterLimitExtraHours.IdTypeExtraHours, processExtraHoursUntilAfterLimitExtraHours.IdTypeExtraHoursByCountry);
                             }
                             return;
@@ -118,9 +118,9 @@ namespace time.track.logic
 
                     if (quantidade >= limit)
                     {
-                        if (totalMinutesExtraHours > 0)
+                        if (totalExtraHours > 0)
                         {
-                            AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalMinutesExtraHours,
+                            AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalExtraHours,
                                 processExtraHoursAfterLimitExtraHours.IdTypeExtraHours, processExtraHoursAfterLimitExtraHours.IdTypeExtraHoursByCountry);
                         }
                         return;
@@ -129,46 +129,46 @@ namespace time.track.logic
             }
 
             //verifica se é o 3º ou + tempo extra do mês, NON METE NAS HORAS não preenchidas
-            if (totalMinutesExtraHours > 2)
+            if (totalExtraHours > 2)
             {
                 var processThirdAndMoreExtraHours = extraHoursList.FirstOrDefault(x => x.IdTypeExtraHours == Oids.idTypeExtraHoursThirdExtraHour);
                 if (processThirdAndMoreExtraHours != null)
                 {
-                    double aux = totalMinutesExtraHours - 2;
+                    double aux = totalExtraHours - 2;
                     if (aux > 0)
                     {
                         //vai criar as horas 3º ou + ao mês
                         AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)aux,
                             processThirdAndMoreExtraHours.IdTypeExtraHours, processThirdAndMoreExtraHours.IdTypeExtraHoursByCountry);
                     }
-                    totalMinutesExtraHours -= aux;
+                    totalExtraHours -= aux;
                 }
             }
 
-            if (totalMinutesExtraHours > 1)
+            if (totalExtraHours > 1)
             {
 
                 var processSecondExtraHours = extraHoursList.FirstOrDefault(x => x.IdTypeExtraHours == Oids.idTypeExtraHoursSecondExtraHour);
                 if (processSecondExtraHours != null)
                 {
-                    double aux = totalMinutesExtraHours - 1;
+                    double aux = totalExtraHours - 1;
                     if (aux > 0)
                     {
                         //vai criar as horas 2º ou + ao mês
                         AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)aux,
                             processSecondExtraHours.IdTypeExtraHours, processSecondExtraHours.IdTypeExtraHoursByCountry);
                     }
-                    totalMinutesExtraHours -= aux;
+                    totalExtraHours -= aux;
                 }
             }
 
             var processFirstExtraHours = extraHoursList.FirstOrDefault(x => x.IdTypeExtraHours == Oids.idTypeExtraHoursFirstExtraHour);
             if (processFirstExtraHours != null)
             {
-                if (totalMinutesExtraHours > 0)
+                if (totalExtraHours > 0)
                 {
                     //vai criar as horas 1º ao mês
-                    AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalMinutesExtraHours,
+                    AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalExtraHours,
                         processFirstExtraHours.IdTypeExtraHours, processFirstExtraHours.IdTypeExtraHoursByCountry);
                 }
                 return;
@@ -177,15 +177,15 @@ namespace time.track.logic
             var processWithOutLimitExtraHours = extraHoursList.FirstOrDefault(x => x.IdTypeExtraHours == Oids.idTypeExtraHoursDefault);
             if (processWithOutLimitExtraHours != null)
             {
-                if (totalMinutesExtraHours > 0)
+                if (totalExtraHours > 0)
                 {
-                    AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalMinutesExtraHours,
+                    AddExtraHoursDto(employeesWorkResumeInformation.Employee.IdEmployees, date, date, (decimal)totalExtraHours,
                         processWithOutLimitExtraHours.IdTypeExtraHours, processWithOutLimitExtraHours.IdTypeExtraHoursByCountry);
                 }
                 return;
             }
 
-            time.track.utils.Shared.Log.Debug((_logic.UseCloud ? _logic.ClientId + " " : "") + "There are " + totalMinutesExtraHours.ToString() + " extraHours that not be contabelized for employee " +
+            Log.Debug((_logic.UseCloud ? _logic.ClientId + " " : "") + "There are " + totalExtraHours.ToString() + " extraHours that not be contabelized for employee " +
                 employeesWorkResumeInformation.Employee.IdEmployees.ToString() + " on day " + Utils.DateTimeToString(date) + "!");
 
             return;
@@ -213,13 +213,13 @@ namespace time.track.logic
                 return TimeSpan.Zero;
             }
 
-            var percentage = schedule.MinWorkHours;
-            if (schedule.WeekSchedule && percentage.Hour == 0 && percentage.Minute == 0 && percentage.Second == 0)
+            var minWorkHours = schedule.MinWorkHours;
+            if (schedule.WeekSchedule && minWorkHours.Hour == 0 && minWorkHours.Minute == 0 && minWorkHours.Second == 0)
             {
                 if (day.DayOfWeek != DayOfWeek.Saturday && day.DayOfWeek != DayOfWeek.Sunday)
                 {
                     double maxHoursByDay = schedule.MinWeekWorkHours.TimeOfDay.TotalHours / 5;  //5 dias da semana
-                    percentage = percentage.AddHours(maxHoursByDay);
+                    minWorkHours = minWorkHours.AddHours(maxHoursByDay);
                 }
             }
 
@@ -236,11 +236,11 @@ namespace time.track.logic
             {
                 workDuration = workDuration.Subtract(totalBreaksTime);
             }
-            var start = new TimeSpan(percentage.Hour, percentage.Minute, 0);
+            var minWorkTime = new TimeSpan(minWorkHours.Hour, minWorkHours.Minute, 0);
 
-            if (workDuration >= start)
+            if (workDuration >= minWorkTime)
             {
-                return start;
+                return minWorkTime;
             }
 
             return workDuration;
@@ -304,8 +304,7 @@ namespace time.track.logic
                                 {
                                     if (scheduleBreak.EntryHourDate.AddMinutes(scheduleBreak.TsDuration.TotalMinutes) > absenceStartCopy)
                                     {
-                                        var entryHourCopy = scheduleBreak.EntryHourDate;
-                                        var totalBreakDurationCopy = entryHourCopy.AddMinutes(scheduleBreak.TsDuration.TotalMinutes);
+                                        var totalBreakDurationCopy = scheduleBreak.EntryHourDate.AddMinutes(scheduleBreak.TsDuration.TotalMinutes);
                                         TimeSpan absencesTime = totalBreakDurationCopy.Subtract(absenceStartCopy);//totalBreakDurationCopy - absenceStart
 
                                         totalBreakDuration = totalBreakDuration.Add(absencesTime);
@@ -314,11 +313,9 @@ namespace time.track.logic
                                 }
                                 if (scheduleBreak.ExitHourDate > absenceStopCopy)
                                 {
-                                    var exitHourCopy = scheduleBreak.ExitHourDate;
-                                    if (exitHourCopy.AddMinutes((-1) * scheduleBreak.TsDuration.TotalMinutes) < absenceStopCopy)
+                                    if (scheduleBreak.ExitHourDate.AddMinutes((-1) * scheduleBreak.TsDuration.TotalMinutes) < absenceStopCopy)
                                     {
-                                        var exitHourCopy2 = scheduleBreak.ExitHourDate;
-                                        TimeSpan absencesTime = absenceStopCopy.Subtract(exitHourCopy2.AddMinutes((-1) * scheduleBreak.TsDuration.TotalMinutes));
+                                        TimeSpan absencesTime = absenceStopCopy.Subtract(scheduleBreak.ExitHourDate.AddMinutes((-1) * scheduleBreak.TsDuration.TotalMinutes));
                                         totalBreakDuration = totalBreakDuration.Add(absencesTime);
                                     }
                                 }
@@ -332,8 +329,7 @@ namespace time.track.logic
                         //caso 1 = hora de almoço no total do dia de trabalho - absenceStart == entryHourDate && absenceStop == exitHourDate 
                         if (absenceStartCopy <= scheduleBreak.EntryHourDate && absenceStopCopy >= scheduleBreak.ExitHourDate)
                         {
-                            var entryHourCopy = scheduleBreak.ExitHourDate;
-                            TimeSpan absencesTime = entryHourCopy.Subtract(scheduleBreak.EntryHourDate);
+                            TimeSpan absencesTime = scheduleBreak.ExitHourDate.Subtract(scheduleBreak.EntryHourDate);
                             if(absencesTime > scheduleBreak.TsDuration)
                             {
                                 absencesTime = scheduleBreak.TsDuration;
@@ -343,8 +339,7 @@ namespace time.track.logic
                         //caso 2 = hora de almoço no comeco do dia de trabalho ou 15h - absenceStart == entryHourDate && absenceStop <= exitHourDate 
                         else if (scheduleBreak.EntryHourDate < absenceStartCopy && scheduleBreak.ExitHourDate > absenceStartCopy)
                         {
-                            var exitHourCopy = scheduleBreak.ExitHourDate;
-                            TimeSpan absencesTime = exitHourCopy.Subtract(absenceStartCopy);
+                            TimeSpan absencesTime = scheduleBreak.ExitHourDate.Subtract(absenceStartCopy);
                             totalBreakDuration = totalBreakDuration.Add(absencesTime); //hora do almoço esta no comeco do dia de trabalho
                         }
                         //caso 3 = hora de almoço no final do dia de trabalho

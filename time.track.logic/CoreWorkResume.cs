@@ -17,22 +17,21 @@ namespace time.track.logic
             try
             {
 
-                WorkResumeDto workResume = employeesWorkResumeInformation.WorkResumesList
+                WorkResumeDto resume = employeesWorkResumeInformation.WorkResumesList
                     .FirstOrDefault(x => x.Date == date);
-                if (workResume == null)
+                if (resume == null)
                 {
-                    workResume = new WorkResumeDto();
-                    workResume.IdEmployee = employeesWorkResumeInformation.Employee.IdEmployees;
-                    workResume.Date = date;
-                    workResume.Day = date.Day;
-                    workResume.Month = date.Month;
-                    workResume.Year = date.Year;
-                    workResume.IsNew = true;
-                    workResume.ExtraHoursAproved = !_logic.Parameters.ParametersDto
+                    resume = new WorkResumeDto();
+                    resume.IdEmployee = employeesWorkResumeInformation.Employee.IdEmployees;
+                    resume.Date = date;
+                    resume.Day = date.Day;
+                    resume.Month = date.Month;
+                    resume.Year = date.Year;
+                    resume.IsNew = true;
+                    resume.ExtraHoursAproved = !_logic.Parameters.ParametersDto
                         .ApprovalExtraHoursRequired;
                 }
 
-                WorkResumeDto resume = workResume;
                 if (resume.Closed)
                 {
                     IgnoredRecalc = true;
@@ -43,18 +42,16 @@ namespace time.track.logic
                     $"{(_logic.UseCloud ? _logic.ClientId + " " : "")}CALCULATE WORK HOURS - employee ({employeesWorkResumeInformation.Employee.IdEmployees}, {employeesWorkResumeInformation.Employee.Number}, {employeesWorkResumeInformation.Employee.Name}) on date {Utils.DateTimeToStringOnlyDate(date)}");
 
                 ScheduleDto
-                    schedRecord =
+                    schedule =
                         employeesWorkResumeInformation.SchedulesDictionary
                             [date.Date];
 
-                if (schedRecord == null)
+                if (schedule == null)
                 {
-                    schedRecord = new Schedules(_logic,
+                    schedule = new Schedules(_logic,
                         employeesWorkResumeInformation.Employee.IdEmployees.ToString(), date, true,
                         true).SchedulesDto;
                 }
-
-                ScheduleDto schedule = schedRecord;
 
                 AddMonthAbsence(employeesWorkResumeInformation.Employee.IdEmployees, date);
 
@@ -89,11 +86,10 @@ namespace time.track.logic
                 resume.AbsenceHours = resume.AbsenceMinutes = 0;
                 resume.RemoveBreakHour = false;
 
-                int j1;
-                for (j1 = 0; j1 < 10; ++j1)
+                for (int i = 0; i < 10; ++i)
                 {
-                    typeof(WorkResumeDto).GetProperty(string.Format("M{0}", j1 + 1))?.SetValue(
-                        resume, j1 >= movLst.Count ? SharedUtils.GetMinimunDate() : movLst[j1].Date);
+                    typeof(WorkResumeDto).GetProperty(string.Format("M{0}", i + 1))?.SetValue(
+                        resume, i >= movLst.Count ? SharedUtils.GetMinimunDate() : movLst[i].Date);
                 }
 
                 resume.ExtraDiurnal = resume.ExtraStart = resume.ExtraEnd = resume.ExtraNight =
@@ -156,7 +152,7 @@ namespace time.track.logic
                     absenceForDate.Count > 0;
 
                 TimeSpan absenceTime = default;
-                var existsAbsenceExceptSystemFaults = false;
+                var existsSystemFault = false;
 
                 if (resume.IsOnAbsences)
                 {
@@ -181,7 +177,7 @@ namespace time.track.logic
                         }
                         else
                         {
-                            existsAbsenceExceptSystemFaults = true;
+                            existsSystemFault = true;
                         }
                     }
 
@@ -255,8 +251,8 @@ namespace time.track.logic
                                         CalculateWorkHoursDto(movLst, schedule, resume.DriveHour);
                             }
 
-                            bool simplifiedLaborØSchedule = false;
-                            bool simplifiedLaborØToOutSchedule = false;
+                            bool lastMovementAfterBreak = false;
+                            bool firstMovementBeforeBreak = false;
                             DateTime firstMovDate = movLst[0].Date;
                             DateTime lastMovDate = movLst[movLst.Count - 1].Date;
 
@@ -266,12 +262,12 @@ namespace time.track.logic
                                 {
                                     if (firstMovDate < breakDto.EntryHourDate)
                                     {
-                                        simplifiedLaborØToOutSchedule = true;
+                                        firstMovementBeforeBreak = true;
                                     }
 
                                     if (lastMovDate > breakDto.ExitHourDate)
                                     {
-                                        simplifiedLaborØSchedule = true;
+                                        lastMovementAfterBreak = true;
                                     }
                                 }
                             }
@@ -281,8 +277,8 @@ namespace time.track.logic
                                 removeLunchHourWithoutMoviments &&
                                 resume.BreakHoursTimeSpan.TotalMinutes == 0.0 &&
                                  movsCountIgnoredMovsToBrTime == 2 &&
-                                 (schedule.Isento | (simplifiedLaborØSchedule &&
-                                                     simplifiedLaborØToOutSchedule)))
+                                 (schedule.Isento | (lastMovementAfterBreak &&
+                                                     firstMovementBeforeBreak)))
                                 )
                             {
                                 bool removeLunch = true;
@@ -570,7 +566,7 @@ namespace time.track.logic
 
                 return SaveWorkResume(employeesWorkResumeInformation, absenceForDate, resume, date, movLst,
                     dispensationHours, isHolidayAndHasHalfDay, schedule,
-                    absenceTime, existsAbsenceExceptSystemFaults);
+                    absenceTime, existsSystemFault);
             }
             catch (Exception ex)
             {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace time.track.tests
 {
-    // J6 look-ups of Core on a fresh database: absences, vacations and the previous day's schedule of one employee.
+    // The look-ups of Core on a fresh database: absences, vacations and the previous day's schedule of one employee.
     public class CoreLookupTests
     {
         const string Emp = "a6000000-0000-0000-0000-000000000001";

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace time.track.tests
 {
-    // J1 Core.AddMovement and J2 Core.UpdateMovement on a fresh database: one employee with a 09:00-18:00
+    // Core.AddMovement and Core.UpdateMovement on a fresh database: one employee with a 09:00-18:00
     // schedule (margins of 30 minutes), a device reporting tnaEvents, a time-and-access device and a time-only device.
     public class CoreMovementTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace time.track.tests
 {
-    // J3 Core.ResumeWorkHours on a fresh database: an employee with a 09:00-18:00 schedule (8 hours, a one-hour
+    // Core.ResumeWorkHours on a fresh database: an employee with a 09:00-18:00 schedule (8 hours, a one-hour
     // break at 13:00), extra hours rounded to 15 minutes, and the country's first and second extra-hour types.
     public class CoreResumeTests
     {

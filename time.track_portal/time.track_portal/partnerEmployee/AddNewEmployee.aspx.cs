@@ -37,7 +37,7 @@ public partial class AddNewEmployee : BasePageExtended
             }
             catch
             {
-                ASPxDateEditPublicFunctionJoinDate.Date = new DateTime(1900, 1, 1);
+                ASPxDateEditPublicFunctionJoinDate.Date = SharedUtils.GetMinimunDate();
             }
 
             numberEmployee = drEmpDetail["number"].ToString();

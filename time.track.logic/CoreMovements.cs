@@ -94,8 +94,8 @@ namespace time.track.logic
                 bool isTime = true;
                 bool isAccess = true;
                 bool allMovsTimeAndAccess = false;
-                bool calc = true;
-                bool calcAbsences = true;
+                bool isAccessDevice = true;
+                bool isTimeDevice = true;
 
                 DataTable devices = _logic.DbMethods.getDevicesById(idDevice);
                 string devicetype = "ef7d0dac-8a14-409a-9ea6-55cbafc80aa2";
@@ -105,12 +105,12 @@ namespace time.track.logic
 
                     try
                     {
-                        calc = Convert.ToBoolean(devices.Rows[0]["isAccessDevice"]);
+                        isAccessDevice = Convert.ToBoolean(devices.Rows[0]["isAccessDevice"]);
                     }
                     catch { }
                     try
                     {
-                        calcAbsences = Convert.ToBoolean(devices.Rows[0]["isTimeDevice"]);
+                        isTimeDevice = Convert.ToBoolean(devices.Rows[0]["isTimeDevice"]);
                     }
                     catch { }
 
@@ -132,7 +132,7 @@ namespace time.track.logic
                         isTime = true;
                         isAccess = true;
                     }
-                    else if (tnaEvent == 0 || tnaEvent == 1 || (calcAbsences && !calc))
+                    else if (tnaEvent == 0 || tnaEvent == 1 || (isTimeDevice && !isAccessDevice))
                     {
                         isTime = true;
                         isAccess = false;
@@ -145,8 +145,8 @@ namespace time.track.logic
                 }
                 else
                 {
-                    isTime = calcAbsences;
-                    isAccess = calc;
+                    isTime = isTimeDevice;
+                    isAccess = isAccessDevice;
                     try
                     {
                         // Implementado para trabalhar com os casos de ser necessário que os movs de tempo e acesso 

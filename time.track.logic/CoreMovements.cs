@@ -366,7 +366,7 @@ namespace time.track.logic
                 return "-1";
 
             DataRow row = movimentFromDb.Rows[0];
-            string idMovType = row["idMoviments"].ToString();
+            string idMoviment = row["idMoviments"].ToString();
             string aprovementLevel = row["aprovmentLevel"].ToString();
             string workCode = row["workCode"].ToString();
             bool manualyClassified = SharedUtils.GetBool(row["manualyClassified"], true);
@@ -376,7 +376,7 @@ namespace time.track.logic
             bool differentParameters = SharedUtils.GetBool(row["differentParameters"], false);
 
             // Entry or exit
-            _logic.DbMethods.updateMovimentType(idMovType, movementType);
+            _logic.DbMethods.updateMovimentType(idMoviment, movementType);
 
             if (aprovementLevel == "0")   // only update if moviment was not approved or repproved yet
             {
@@ -426,7 +426,7 @@ namespace time.track.logic
                                 movIsInApprovedRange = true;
                             }
                         }
-                        _logic.DbMethods.updateMovimentApproved(idMovType, movIsInApprovedRange);
+                        _logic.DbMethods.updateMovimentApproved(idMoviment, movIsInApprovedRange);
                     }
                 }
             }
@@ -491,7 +491,7 @@ namespace time.track.logic
                 {
                     if (workCode != "0" && workCode != "1" && workCode != "" && workCode != "-1")
                     {
-                        _logic.DbMethods.updateMovimentInsertType(idMovType, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                        _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
                     }
                 }
                 else if (!manualyClassified && isTimeMoviment && isAccess && _logic.Parameters.ParametersDto.TimeBetweenAccessMovs > 0)
@@ -524,7 +524,7 @@ namespace time.track.logic
 
                             if (updateCurrentMov)
                             {
-                                _logic.DbMethods.updateMovimentInsertType(idMovType, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
+                                _logic.DbMethods.updateMovimentInsertType(idMoviment, 0, false, true, "36fed3ea-aede-4fa4-b826-b2e647d372b4");
                             }
                             else
                             {
@@ -584,7 +584,7 @@ namespace time.track.logic
                             {
                                 movementType = "36fed3ea-aede-4fa4-b826-b2e647d372b4";
                             }
-                            _logic.DbMethods.updateMovimentInsertType(idMovType, insertTypeTemp, isTimeMoviment, isAccess, movementType);
+                            _logic.DbMethods.updateMovimentInsertType(idMoviment, insertTypeTemp, isTimeMoviment, isAccess, movementType);
                         }
 
 
@@ -600,7 +600,7 @@ namespace time.track.logic
                 Log.Error("", ex);
             }
 
-            return idMovType;
+            return idMoviment;
 
 
 

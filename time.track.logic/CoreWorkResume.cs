@@ -232,7 +232,7 @@ namespace time.track.logic
                                 schedule, movLst, absenceForDate, ref absenceTime);
                         }
 
-                        int movsCountIgnoredMovsToBrTime = movLst != null && movLst.Count(x => x.IgnoreToBreakTime == false) > 0 ? movLst.Count(x => x.IgnoreToBreakTime == false) : 0;
+                        int movsCountNotIgnoredToBreakTime = movLst != null && movLst.Count(x => x.IgnoreToBreakTime == false) > 0 ? movLst.Count(x => x.IgnoreToBreakTime == false) : 0;
 
                         Log.Debug(
                             $"{(_logic.UseCloud ? _logic.ClientId + " " : "")}CALCULATE WORK HOURS - employee:{employeesWorkResumeInformation.Employee.IdEmployees} success selecting schedule details from scheduleID:{schedule.IdSchedules}");
@@ -276,14 +276,14 @@ namespace time.track.logic
                                 (removeLunchHour ||
                                 removeLunchHourWithoutMoviments &&
                                 resume.BreakHoursTimeSpan.TotalMinutes == 0.0 &&
-                                 movsCountIgnoredMovsToBrTime == 2 &&
+                                 movsCountNotIgnoredToBreakTime == 2 &&
                                  (schedule.Isento | (lastMovementAfterBreak &&
                                                      firstMovementBeforeBreak)))
                                 )
                             {
                                 bool removeLunch = true;
 
-                                if (schedule.NotDiscountBreakIfWorkLessThanMinutes > 0 && movsCountIgnoredMovsToBrTime == 2 &&
+                                if (schedule.NotDiscountBreakIfWorkLessThanMinutes > 0 && movsCountNotIgnoredToBreakTime == 2 &&
                                     resume.EfectiveWorkHoursTimeSpan.TotalMinutes <
                                     schedule.NotDiscountBreakIfWorkLessThanMinutes)
                                 {

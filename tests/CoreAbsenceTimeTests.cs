@@ -36,6 +36,8 @@ namespace time.track.tests
         public void AWholeDaysAbsenceCountsTheDaysExpectedTime()
         {
             Assert.Equal(TimeSpan.FromHours(7), Absence(Schedule(FixedBreak, "07:00"), "08:00", "19:00"));
+            ScheduleDto schedule = Schedule(FixedBreak);
+            Assert.Equal(TimeSpan.FromHours(9), core.GetAbsenceDurationWithSchedule(schedule.EntryHourDate, schedule.ExitHourDate, schedule.Date.AddHours(8), schedule.Date.AddHours(19), false));
         }
 
         [Theory]
@@ -44,6 +46,7 @@ namespace time.track.tests
         [InlineData("10:00", "12:00", "02:00")]
         [InlineData("12:00", "15:00", "02:00")]
         [InlineData("13:30", "17:00", "03:00")]
+        [InlineData("13:00", "14:00", "00:00")]
         [InlineData("06:00", "08:00", "00:00")]
         [InlineData("19:00", "21:00", "00:00")]
         public void CountsTheAbsencesTimeWithinTheScheduleLessTheBreak(string start, string stop, string expected)

@@ -232,7 +232,7 @@ namespace time.track.logic
 
             var totalBreaksTime = GetTotalBreaksTimeOnAbsence(absenceStart, absenceStop, schedule.BreaksList, durationOfBreak);
 
-            if (workDuration > totalBreaksTime)
+            if (workDuration >= totalBreaksTime)
             {
                 workDuration = workDuration.Subtract(totalBreaksTime);
             }
@@ -256,7 +256,7 @@ namespace time.track.logic
             if (absenceStartAux <= startScheduleAux && absenceStopAux >= endScheduleAux)
             {
                 TimeSpan totalHoursTimeSpan = endScheduleAux.Subtract(startScheduleAux);
-                return new TimeSpan(1, totalHoursTimeSpan.Hours, totalHoursTimeSpan.Minutes, 0);
+                return new TimeSpan(totalHoursTimeSpan.Days, totalHoursTimeSpan.Hours, totalHoursTimeSpan.Minutes, 0);
             }
             if (absenceStartAux < startScheduleAux && absenceStopAux > startScheduleAux)
             {

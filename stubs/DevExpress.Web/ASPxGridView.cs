@@ -24,6 +24,7 @@ namespace DevExpress.Web {
 
 	public class PagerSummarySettings : TextSettings {
 		public string AllPagesText { get; set; }
+		public string EmptyText { get; set; }
 	}
 
 	public class GridViewPagerSettings {

@@ -5,7 +5,7 @@ public partial class BasePageExtended
 {
     protected void ConfigureGridResources(ASPxGridView grid)
     {
-        grid.SettingsPager.Summary.Text = Resx.NoDataForPages;
+        grid.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
         grid.SettingsText.GroupPanel = Resx.GroupColumns;
         grid.SettingsText.EmptyDataRow = Resx.NoData;
         grid.SettingsLoadingPanel.Text = Resx.Refresh;

@@ -684,7 +684,7 @@ public partial class AddNewEmployee : BasePageExtended
                 }
             }
 
-            ASPxGridViewProfile.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewProfile.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewProfile.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewProfile.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewProfile.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -694,7 +694,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewProfile.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewProfile.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewCarrerFunction.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewCarrerFunction.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewCarrerFunction.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewCarrerFunction.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewCarrerFunction.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -704,7 +704,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewCarrerFunction.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewCarrerFunction.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewContingent.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewContingent.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewContingent.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewContingent.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewContingent.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -714,7 +714,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewContingent.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewContingent.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewDocuments.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewDocuments.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewDocuments.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewDocuments.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewDocuments.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -724,7 +724,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewDocuments.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewDocuments.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewPackageHours.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewPackageHours.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewPackageHours.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewPackageHours.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewPackageHours.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -734,7 +734,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewPackageHours.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewPackageHours.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewPackageHoursManual.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewPackageHoursManual.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewPackageHoursManual.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewPackageHoursManual.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewPackageHoursManual.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -744,7 +744,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewPackageHoursManual.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewPackageHoursManual.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewVacations.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewVacations.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewVacations.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewVacations.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewVacations.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -754,7 +754,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewVacations.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewVacations.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewExams.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewExams.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewExams.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewExams.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewExams.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -765,7 +765,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewExams.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
 
-            ASPxGridViewOpReq.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewOpReq.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewOpReq.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewOpReq.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewOpReq.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -775,7 +775,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewOpReq.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewOpReq.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewChefia.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewChefia.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewChefia.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewChefia.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewChefia.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -785,7 +785,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewChefia.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewChefia.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewSkills.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewSkills.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewSkills.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewSkills.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewSkills.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -798,7 +798,7 @@ public partial class AddNewEmployee : BasePageExtended
             ConfigureGridResources(ASPxGridViewContract);
             ConfigureGridResources(ASPxGridViewEmployeeWorkCity);
 
-            ASPxGridViewTraining.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewTraining.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewTraining.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewTraining.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewTraining.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -810,7 +810,7 @@ public partial class AddNewEmployee : BasePageExtended
 
 
 
-            ASPxGridViewAutomatic.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewAutomatic.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewAutomatic.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewAutomatic.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewAutomatic.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -837,7 +837,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxLabelVacationsNotAllowedStartDate.Text = Resx.StartDate + ":";
             ASPxLabelVacationsNotAllowedEndDate.Text = Resx.EndDate + ":";
 
-            ASPxGridViewEmployeesNotAllowVacations.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewEmployeesNotAllowVacations.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewEmployeesNotAllowVacations.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewEmployeesNotAllowVacations.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewEmployeesNotAllowVacations.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -1020,7 +1020,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxLabelHourPackageMaxDayMinutesNegative.Text = Resx.MaximumTimeToCountPerDayMinutesNegative + ":";
             ASPxLabelHourPackageMaxMonthMinutesNegative.Text = Resx.MaximumAmountPerMonthMinutesNegative + ":";
 
-            ASPxGridViewZones.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewZones.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewZones.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewZones.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewZones.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -1030,7 +1030,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewZones.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewZones.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewDocumentsType.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewDocumentsType.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewDocumentsType.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewDocumentsType.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewDocumentsType.SettingsLoadingPanel.Text = Resx.Refresh;
@@ -1040,7 +1040,7 @@ public partial class AddNewEmployee : BasePageExtended
             ASPxGridViewDocumentsType.SettingsPager.NextPageButton.Text = Resx.Next;
             ASPxGridViewDocumentsType.SettingsPager.PrevPageButton.Text = Resx.Previous;
 
-            ASPxGridViewTasks.SettingsPager.Summary.Text = Resx.NoDataForPages;
+            ASPxGridViewTasks.SettingsPager.Summary.EmptyText = Resx.NoDataForPages;
             ASPxGridViewTasks.SettingsText.GroupPanel = Resx.GroupColumns;
             ASPxGridViewTasks.SettingsText.EmptyDataRow = Resx.NoData;
             ASPxGridViewTasks.SettingsLoadingPanel.Text = Resx.Refresh;
